@@ -109,9 +109,9 @@ namespace datalogger {
 			Rectangle rect1 = new Rectangle(84, 309, 504, 326);
 			Rectangle rect2 = new Rectangle(84, 371, 504, 389);
 			Rectangle rect3 = new Rectangle(84, 599, 504, 616);
-			rect1.BackgroundColor = new iTextSharp.text.Color(235, 235, 235);    //顏色
-			rect2.BackgroundColor = new iTextSharp.text.Color(235, 235, 235);    //顏色
-			rect3.BackgroundColor = new iTextSharp.text.Color(235, 235, 235);    //顏色
+			rect1.BackgroundColor = new iTextSharp.text.BaseColor(235, 235, 235);    //顏色
+			rect2.BackgroundColor = new iTextSharp.text.BaseColor(235, 235, 235);    //顏色
+			rect3.BackgroundColor = new iTextSharp.text.BaseColor(235, 235, 235);    //顏色
 			cb.Rectangle(rect1);
 			cb.Rectangle(rect2);
 			cb.Rectangle(rect3);
@@ -119,22 +119,22 @@ namespace datalogger {
 
 			cb.BeginText();//內容寫入
 			cb.SetFontAndSize(jdz_txt_title, 18);
-			cb.SetColorFill(iTextSharp.text.Color.BLACK);
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 0, 0));
 			cb.SetTextMatrix(85, 805);
 			cb.ShowText("Brarilor sagl");
 
 			cb.SetFontAndSize(bfbz_type, 14);
-			cb.SetColorFill(iTextSharp.text.Color.BLACK);
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 0, 0));
 			cb.SetTextMatrix(396, 805);
 			cb.ShowText("www. brarilor.example");
 
 			cb.SetFontAndSize(bfbz_type, 22);
-			cb.SetColorFill(new iTextSharp.text.Color(60, 153, 48));
+			cb.SetColorFill(new iTextSharp.text.BaseColor(60, 153, 48));
 			cb.SetTextMatrix(91, 771);
 			cb.ShowText("Manufacturer’s Validation Certificate");
 
 			cb.SetFontAndSize(bfbz_type, 13);
-			cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
 			cb.SetTextMatrix(85, 751);
 			cb.ShowText("Certificate No.");
 			cb.SetTextMatrix(85, 735);
@@ -168,12 +168,12 @@ namespace datalogger {
 			cb.ShowText("tested,validated and met performance accuracy specifications.");
 
 			cb.SetFontAndSize(jdz_txt_title, 19);
-			cb.SetColorFill(iTextSharp.text.Color.BLACK);
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 0, 0));
 			cb.SetTextMatrix(85, 601);
 			cb.ShowText("REFERENCE INSTRUMENTS:");
 
 			cb.SetFontAndSize(bfbz_type, 12);
-			cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
 			cb.SetTextMatrix(85, 493);
 			cb.ShowText("We certifies that the instrumentation listed above has been manufactured and tested for");
 			cb.SetTextMatrix(85, 477);
@@ -188,14 +188,14 @@ namespace datalogger {
 			cb.ShowText("according to Multi-Recognition Agreement.");
 
 			cb.SetFontAndSize(jdz_txt_title, 19);
-			cb.SetColorFill(iTextSharp.text.Color.BLACK);
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 0, 0));
 			cb.SetTextMatrix(85, 374);
 			cb.ShowText("Environment Conditions");
 			cb.SetTextMatrix(85, 311);
 			cb.ShowText("Validation Information ");
 
 			cb.SetFontAndSize(bfbz_type, 15);
-			cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
 			cb.SetTextMatrix(85, 351);
 			cb.ShowText("Environment temperature:" + temp + "°C");
 			cb.SetTextMatrix(85, 334);
@@ -263,7 +263,7 @@ namespace datalogger {
 			//添加表格内容
 			cb.BeginText();//内容写入
 			cb.SetFontAndSize(bfbz_type, 12);
-			cb.SetColorFill(iTextSharp.text.Color.BLACK);
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 0, 0));
 			cb.SetTextMatrix(128, 578);
 			cb.ShowText("Device");
 			cb.SetTextMatrix(238, 578);
@@ -274,7 +274,7 @@ namespace datalogger {
 			cb.ShowText("SN");
 
 			cb.SetFontAndSize(bfbz_type, 11);
-			cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
 			cb.SetTextMatrix(88, 558);
 			cb.ShowText("Thermostatic waterbath");
 			cb.SetTextMatrix(232, 558);
@@ -307,7 +307,7 @@ namespace datalogger {
 
 			cb.BeginText();//内容写入
 			cb.SetFontAndSize(jdz_txt_title, 19);
-			cb.SetColorFill(iTextSharp.text.Color.BLACK);
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 0, 0));
 			cb.SetTextMatrix(110, 278);
 			cb.ShowText("Validation Points");
 			cb.SetTextMatrix(283, 278);
@@ -316,7 +316,7 @@ namespace datalogger {
 			cb.ShowText("Pass/Fail");
 
 			cb.SetFontAndSize(bfbz_type, 17);
-			cb.SetColorFill(new iTextSharp.text.Color(0, 2, 6));
+			cb.SetColorFill(new iTextSharp.text.BaseColor(0, 2, 6));
 			cb.SetFontAndSize(bfbz_type, 19);
 			cb.SetTextMatrix(153, 249);
 			cb.ShowText("+50°C");
