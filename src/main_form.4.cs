@@ -489,9 +489,7 @@ namespace datalogger
                     
                     if (local_i == 0)
                     {
-                        // All four alarm blocks reset comboBox_alarm_high, not the threshold field
-                        // that each block checks.
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp1.BackColor = Color.White;
                     }
                 }
 
@@ -525,7 +523,7 @@ namespace datalogger
 
                     if (local_i == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp2.BackColor = Color.White;
                     }
                 }
 
@@ -557,7 +555,7 @@ namespace datalogger
 
                     if (local_i == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp3.BackColor = Color.White;
                     }
                 }
 
@@ -589,7 +587,7 @@ namespace datalogger
 
                     if (local_i == 0)
                     {
-                        comboBox_alarm_high.BackColor = Color.White;
+                        comboBox_alarm_temp4.BackColor = Color.White;
                     }
                 }
 

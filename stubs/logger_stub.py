@@ -3,6 +3,7 @@
 
 Usage: logger_stub.py --link PATH --save-dir DIR [--serial S] [--temp C] [--hum PCT] [--volts V]
                       [--factory YYYY-MM-DD] [--pdf 0|1] [--mcu N] [--rtd N] [--crystal 0|1] [--flash 0|1]
+                      [--clock Y,M,D,h,m,s]
 """
 import argparse
 import datetime
@@ -38,6 +39,7 @@ def parse_args():
     p.add_argument("--rtd", type=int, default=0)
     p.add_argument("--crystal", type=int, choices=(0, 1), default=0)
     p.add_argument("--flash", type=int, choices=(0, 1), default=0)
+    p.add_argument("--clock", help="fixed clock bytes Y,M,D,h,m,s (year - 2000) instead of the machine's time")
     args = p.parse_args()
     serial = args.serial.encode("ascii")
     if len(serial) != 9:
@@ -65,7 +67,8 @@ class Logger:
     def status(self, reply):
         a = self.args
         now = datetime.datetime.now()
-        reply[3:9] = bytes([now.year - 2000, now.month, now.day, now.hour, now.minute, now.second])
+        clock = [now.year - 2000, now.month, now.day, now.hour, now.minute, now.second]
+        reply[3:9] = bytes(int(v) for v in a.clock.split(",")) if a.clock else bytes(clock)
         reply[13:22] = a.serial
         reply[22:29] = bytes([a.rtd & 0xFF, 0, a.crystal, 0, 0, 0, a.flash])
         t = tenths(a.temp)

@@ -26,8 +26,10 @@ public sealed class running_program : IDisposable
     public readonly List<string> dialogs = new List<string>();
     public readonly List<string> stub_lines = new List<string>();
     public main_form form;
+    static readonly HashSet<main_form> seen = new HashSet<main_form>();
     Process stub;
     readonly Thread thread;
+    readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 150 };
 
     [DllImport("libc")] static extern int kill(int pid, int sig);
 
@@ -41,12 +43,12 @@ public sealed class running_program : IDisposable
         thread = new Thread(() => main.Invoke(null, new object[] { new[] { link } })) { IsBackground = true };
         thread.SetApartmentState(ApartmentState.STA);
         thread.Start();
-        wait(() => (form = Application.OpenForms.OfType<main_form>().FirstOrDefault()) != null, false);
+        wait(() => (form = Application.OpenForms.OfType<main_form>().FirstOrDefault(f => !seen.Contains(f))) != null, false);
+        seen.Add(form);
         wait(() => form.IsHandleCreated && form.Visible, false);
         wait(() => text("comboBox_interval") == "1" && text("comboBox_temp_adjust") == "0.0");
         run(() =>
         {
-            var answer = new System.Windows.Forms.Timer { Interval = 150 };
             answer.Tick += (s, e) => answer_dialogs();
             answer.Start();
         });
@@ -54,7 +56,7 @@ public sealed class running_program : IDisposable
 
     void answer_dialogs()
     {
-        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Visible).ToList())
+        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is main_form) && f.Visible).ToList())
         {
             FieldInfo drawn = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             lock (dialogs) dialogs.Add(box.Text + "|" + drawn?.GetValue(box) + string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text)));
@@ -93,6 +95,17 @@ public sealed class running_program : IDisposable
     public void click(string name) => run(() => find<Button>(name).PerformClick());
     public void set(string name, string value) => run(() => { find<Control>(name).Text = value; });
     public void tick(string name, bool on = true) => run(() => { find<CheckBox>(name).Checked = on; });
+    public void menu(string name) => run(() => field<ToolStripMenuItem>(name).PerformClick());
+    public T field<T>(string name) => (T)typeof(main_form).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+
+    /// <summary>Presses a key in a control; true when the control refused it.</summary>
+    public bool key_refused(string name, char key) => run(() =>
+    {
+        var press = new KeyPressEventArgs(key);
+        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(find<Control>(name), new object[] { press });
+        return press.Handled;
+    });
+    public void leave(string name) => run(() => typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(find<Control>(name), new object[] { EventArgs.Empty }));
     public string file(string name) => File.Exists(Path.Combine(dir, name)) ? File.ReadAllText(Path.Combine(dir, name)) : null;
     public byte[] saved_file(string name) => File.Exists(Path.Combine(saved, name)) ? File.ReadAllBytes(Path.Combine(saved, name)) : null;
 
@@ -112,7 +125,7 @@ public sealed class running_program : IDisposable
 
     public void Dispose()
     {
-        if (form != null && thread.IsAlive) run(() => form.Close());
+        if (thread.IsAlive) run(() => { answer.Stop(); form.Close(); });
         thread.Join(5000);
         if (stub != null && !stub.HasExited) stop_stub();
         Environment.CurrentDirectory = Path.GetTempPath();
