@@ -241,14 +241,13 @@ namespace datalogger
 				                         + usb_class.s_hid_read.s_rtc.min.ToString("00") + ":"
 				                         + usb_class.s_hid_read.s_rtc.sec.ToString("00");
 
-				// These are loose bounds, and a date such as 31 February still passes. The hour,
-				// minute and second may also equal 24 or 60 without being flagged.
+				// These are loose bounds, and a date such as 31 February still passes.
 				if(usb_class.s_hid_read.s_rtc.year > 99
 				   || usb_class.s_hid_read.s_rtc.month > 12
 				   || usb_class.s_hid_read.s_rtc.day > 31
-				   || usb_class.s_hid_read.s_rtc.hour > 24
-				   || usb_class.s_hid_read.s_rtc.min > 60
-				   || usb_class.s_hid_read.s_rtc.sec > 60)
+				   || usb_class.s_hid_read.s_rtc.hour > 23
+				   || usb_class.s_hid_read.s_rtc.min > 59
+				   || usb_class.s_hid_read.s_rtc.sec > 59)
 				{
 					label_device_time.BackColor = System.Drawing.Color.FromArgb(255, 3, 32);
 				}
@@ -456,7 +455,7 @@ namespace datalogger
 			battery_vol = usb_class.s_hid_read.vol;
 			
 			temp_vol_tmp = (Convert.ToDouble(usb_class.s_hid_read.vol) / 100d).ToString()
-							+ "," + (Convert.ToDouble(usb_class.s_hid_read.temp) / 10d).ToString() + "," + textBox_device_temp_low.Text
+							+ "," + (device_current_temp / 10d).ToString() + "," + textBox_device_temp_low.Text
 							+ "," + textBox_device_temp_high.Text + ",";
 
 			if(checkBox_serial_number.Checked == true)

@@ -68,6 +68,7 @@ public sealed class running_program : IDisposable
 
     public void start_stub(string args)
     {
+        lock (stub_lines) stub_lines.Clear();
         stub = Process.Start(new ProcessStartInfo("python3", $"\"{repo}/stubs/logger_stub.py\" --link \"{link}\" --save-dir \"{saved}\" {args}")
         {
             UseShellExecute = false,
@@ -123,10 +124,15 @@ public sealed class running_program : IDisposable
     /// <summary>Lets the live checks tick a few times.</summary>
     public void settle() => Thread.Sleep(1300);
 
-    public void Dispose()
+    public void close()
     {
         if (thread.IsAlive) run(() => { answer.Stop(); form.Close(); });
         thread.Join(5000);
+    }
+
+    public void Dispose()
+    {
+        close();
         if (stub != null && !stub.HasExited) stop_stub();
         Environment.CurrentDirectory = Path.GetTempPath();
         Directory.Delete(dir, true);
