@@ -198,7 +198,10 @@ namespace datalogger
 
         public void msgbox_error_show(string message, string title, string button)
         {
-            new notice_form(title, message, button).ShowDialog(this);
+            using (notice_form box = new notice_form(title, message, button))
+            {
+                box.ShowDialog(this);
+            }
         }
     }
 }

@@ -664,7 +664,7 @@ namespace datalogger
                             p[i] = (byte)textBox_password.Text.Substring(i, 1).ToArray()[0];
                             
                     
-                    s_all.Text2 = s_all.Text2 + textBox_password.Text + ",";
+                    s_all.Text2 = s_all.Text2 + textBox_password.Text;
                 }
                 else
                 {
@@ -699,6 +699,7 @@ namespace datalogger
                     // -15.
                     usb_class.s_hid_config.temp_adjust = (short)(10 * Convert.ToDouble(comboBox_temp_adjust.Text));  
                     usb_class.s_hid_config.hum_adjust = (short)(10 * Convert.ToDouble(comboBox_hum_adjust.Text)); 
+                    s_all.Text2 = s_all.Text2 + ",adj enable," + comboBox_temp_adjust.Text + "," + comboBox_hum_adjust.Text;
                 }
                 else if (checkBox_adjust_keep.Checked) 
                 {

@@ -87,6 +87,7 @@ public class logger_tests
         using (var p = new running_program())
         {
             p.tick("checkBox_serial_number");
+            p.set("textBox_barcode", "HT2412001");
             p.start_stub("--mcu 2");
             p.click("roundButton_device_connect_status");
             p.wait(() => p.text("label_new_notice") == "Getting device information failed!!!");

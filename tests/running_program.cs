@@ -13,9 +13,9 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The program started as Program.Main starts it, on a thread of its own, in a fresh working
-/// directory, with the logger stand-in of stubs/ when stand-in arguments are given. Modal boxes
-/// are answered the way a user would: their check boxes ticked, then the default button.
+/// The program in a fresh working directory, created and shown as Program.Main does, with the
+/// logger stand-in of stubs/ when stand-in arguments are given. Modal boxes are answered the way
+/// a user would: read for a moment, their check boxes ticked, then the default button.
 /// </summary>
 public sealed class running_program : IDisposable
 {
@@ -26,10 +26,31 @@ public sealed class running_program : IDisposable
     public readonly List<string> dialogs = new List<string>();
     public readonly List<string> stub_lines = new List<string>();
     public main_form form;
-    static readonly HashSet<main_form> seen = new HashSet<main_form>();
     Process stub;
-    readonly Thread thread;
-    readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 150 };
+    readonly Dictionary<Form, DateTime> shown = new Dictionary<Form, DateTime>();
+    readonly List<Form> answered = new List<Form>();
+    System.Windows.Forms.Timer answer;
+
+    // Mono's X11 driver wants one thread and one message loop for every window of the process.
+    static readonly Control ui = start_ui();
+    static Control start_ui()
+    {
+        Control host = null;
+        var made = new ManualResetEvent(false);
+        var thread = new Thread(() =>
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            host = new Control();
+            host.CreateControl();
+            made.Set();
+            Application.Run();
+        }) { IsBackground = true };
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        made.WaitOne();
+        return host;
+    }
 
     [DllImport("libc")] static extern int kill(int pid, int sig);
 
@@ -39,25 +60,31 @@ public sealed class running_program : IDisposable
         Environment.CurrentDirectory = dir;
         prepare?.Invoke(dir);
         if (stub_args != null) start_stub(stub_args);
-        MethodInfo main = typeof(main_form).Assembly.GetType("datalogger.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-        thread = new Thread(() => main.Invoke(null, new object[] { new[] { link } })) { IsBackground = true };
-        thread.SetApartmentState(ApartmentState.STA);
-        thread.Start();
-        wait(() => (form = Application.OpenForms.OfType<main_form>().FirstOrDefault(f => !seen.Contains(f))) != null, false);
-        seen.Add(form);
-        wait(() => form.IsHandleCreated && form.Visible, false);
-        wait(() => text("comboBox_interval") == "1" && text("comboBox_temp_adjust") == "0.0");
-        run(() =>
+        ui.Invoke((Action)(() =>
         {
+            usb_class.device_path = link;
+            form = new main_form();
+            form.Show();
+            answer = new System.Windows.Forms.Timer { Interval = 150 };
             answer.Tick += (s, e) => answer_dialogs();
             answer.Start();
-        });
+        }));
+        wait(() => text("comboBox_interval") == "1" && text("comboBox_temp_adjust") == "0.0");
     }
 
     void answer_dialogs()
     {
+        foreach (Form done in answered.Where(f => !f.Visible).ToList())
+        {
+            answered.Remove(done);
+            done.Dispose();
+        }
         foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is main_form) && f.Visible).ToList())
         {
+            if (!shown.ContainsKey(box)) shown[box] = DateTime.Now;
+            if ((DateTime.Now - shown[box]).TotalMilliseconds < 700 || answered.Contains(box)) continue;
+            shown.Remove(box);
+            answered.Add(box);
             FieldInfo drawn = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             lock (dialogs) dialogs.Add(box.Text + "|" + drawn?.GetValue(box) + string.Join("|", box.Controls.Cast<Control>().Select(c => c.Text)));
             foreach (CheckBox tick in box.Controls.OfType<CheckBox>()) tick.Checked = true;
@@ -88,8 +115,8 @@ public sealed class running_program : IDisposable
         stub.WaitForExit(5000);
     }
 
-    public T run<T>(Func<T> f) => (T)form.Invoke(f);
-    public void run(Action a) => form.Invoke(a);
+    public T run<T>(Func<T> f) => (T)ui.Invoke(f);
+    public void run(Action a) => ui.Invoke(a);
     public T find<T>(string name) where T : Control => (T)form.Controls.Find(name, true).Single();
     public string text(string name) => run(() => find<Control>(name).Text);
     public System.Drawing.Color back(string name) => run(() => find<Control>(name).BackColor);
@@ -126,8 +153,7 @@ public sealed class running_program : IDisposable
 
     public void close()
     {
-        if (thread.IsAlive) run(() => { answer.Stop(); form.Close(); });
-        thread.Join(5000);
+        if (!form.IsDisposed) run(() => { answer.Dispose(); form.Close(); });
     }
 
     public void Dispose()
