@@ -17,6 +17,8 @@ namespace datalogger {
                 double temp_qqq = 0;
                 // Fahrenheit to Celsius. For example, 212 gives (212-32)*5/9 = 100.0, and 32 gives
                 // 0.0.
+                temp_qqq = (Convert.ToDouble(comboBox_alarm_high.Text) - 32) * 5 / 9;
+                comboBox_alarm_high.Text = temp_qqq.ToString("0.0");
                 temp_qqq = (Convert.ToDouble(comboBox_alarm_temp1.Text) - 32) * 5 / 9;
                 comboBox_alarm_temp1.Text = temp_qqq.ToString("0.0");
                 temp_qqq = (Convert.ToDouble(comboBox_alarm_temp2.Text) - 32) * 5 / 9;

@@ -14,6 +14,7 @@ public class form_tests
             p.set("comboBox_alarm_temp1", "30");
             p.run(() => p.find<RadioButton>("radioButton_f").PerformClick());
             Assert.Equal(86.0, double.Parse(p.text("comboBox_alarm_temp1")));
+            Assert.Equal(104.0, double.Parse(p.text("comboBox_alarm_high")));
             Assert.Equal("℉", p.text("label_alarm_temp_c_f1"));
             Assert.Equal("℉", p.text("label_temp_adjust_type"));
             Assert.Equal("158", p.run(() => p.find<ComboBox>("comboBox_alarm_temp1").Items.Cast<string>().Last()));
@@ -21,6 +22,7 @@ public class form_tests
 
             p.run(() => p.find<RadioButton>("radioButton_c").PerformClick());
             Assert.Equal(30.0, double.Parse(p.text("comboBox_alarm_temp1")));
+            Assert.Equal(40.0, double.Parse(p.text("comboBox_alarm_high")));
             Assert.Equal("70", p.run(() => p.find<ComboBox>("comboBox_alarm_temp1").Items.Cast<string>().Last()));
             Assert.Equal("15.0", p.run(() => p.find<ComboBox>("comboBox_temp_adjust").Items.Cast<string>().Last()));
         }
