@@ -1,4 +1,3 @@
-using System.IO;
 using datalogger;
 using Xunit;
 
@@ -15,7 +14,7 @@ public class start_tests
             Assert.Equal("Day", p.text("comboBox_cycle_unit"));
             Assert.Equal("UTC+2", p.text("comboBox_time_zone"));
             p.wait(() => p.text("label_points") == "1440");
-            Assert.StartsWith("Serial Number,Wake Up,Record Interval", File.ReadAllText(Path.Combine(p.dir, "record.csv")));
+            Assert.StartsWith("Serial Number,Wake Up,Record Interval", p.file("record.csv"));
             p.wait(() => p.text("label_device_type") == "无设备");
             Assert.Equal(0, usb_class.HidHandle);
         }
