@@ -138,6 +138,7 @@ namespace datalogger
                 notice_device_set(Color.Red, waring_device_no_connect_str[worldwide_index]);
                 return;
             }
+            timer_check_Tick(null, null);
             if (main_config_message() == 0)
             {
                 return;

@@ -137,6 +137,8 @@ public class submit_tests
     {
         using (var p = new running_program())
         {
+            p.wait(() => p.back("textBox_barcode") == System.Drawing.Color.Red, false);
+            p.run(() => p.field<Timer>("timer_check").Stop());
             p.tick("checkBox_auto_config");
             p.start_stub("");
             p.click("roundButton_device_connect_status");
