@@ -243,8 +243,8 @@ namespace datalogger
 
 				// These are loose bounds, and a date such as 31 February still passes.
 				if(usb_class.s_hid_read.s_rtc.year > 99
-				   || usb_class.s_hid_read.s_rtc.month > 12
-				   || usb_class.s_hid_read.s_rtc.day > 31
+				   || usb_class.s_hid_read.s_rtc.month == 0 || usb_class.s_hid_read.s_rtc.month > 12
+				   || usb_class.s_hid_read.s_rtc.day == 0 || usb_class.s_hid_read.s_rtc.day > 31
 				   || usb_class.s_hid_read.s_rtc.hour > 23
 				   || usb_class.s_hid_read.s_rtc.min > 59
 				   || usb_class.s_hid_read.s_rtc.sec > 59)

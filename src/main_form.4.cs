@@ -112,6 +112,7 @@ namespace datalogger
                     }
                     else
                     {
+                        comboBox_start_mode_temp_l.BackColor = Color.White;
                         // The value from the _l field is held in max_temp_level and the value from
                         // the _h field in min_temp_level. The variable names are the reverse of
                         // how they are used; the ordering check below relies on this naming.
@@ -215,8 +216,7 @@ namespace datalogger
                     }
                     else
                     {
-                        // Leaving range mode clears the red on both start-temperature fields. In
-                        // range mode only the _h field is reset.
+                        // Leaving range mode clears the red on both start-temperature fields.
                         comboBox_start_mode_temp_h.BackColor = Color.White;
                         comboBox_start_mode_temp_l.BackColor = Color.White;
                     }
@@ -905,6 +905,7 @@ namespace datalogger
                                 msgbox_str_select = Notice_device_format_flash_select_str[worldwide_index];
                                 msgbox_int_back = false;
                                 form.ShowDialog();
+                                form.Dispose();
                                 auto_config_flag = false;
                                 if (msgbox_int_back == true)
                                 {

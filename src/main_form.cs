@@ -62,12 +62,10 @@ namespace datalogger
                     }
 
                 }
-                if (checkBox_alarm_enable1.Checked)
+                if ((checkBox_alarm_enable1.Checked && comboBox_alarm_temp1.BackColor == Color.Red) || (checkBox_alarm_enable2.Checked && comboBox_alarm_temp2.BackColor == Color.Red)
+                    || (checkBox_alarm_enable3.Checked && comboBox_alarm_temp3.BackColor == Color.Red) || (checkBox_alarm_enable4.Checked && comboBox_alarm_temp4.BackColor == Color.Red))
                 {
-                    if (comboBox_alarm_temp1.BackColor == Color.Red || comboBox_alarm_temp2.BackColor == Color.Red || comboBox_alarm_temp3.BackColor == Color.Red)
-                    {
-                        return 0;
-                    }
+                    return 0;
                 }
 
                 if(checkBox_alarm_enable_hum.Checked)
@@ -678,9 +676,9 @@ namespace datalogger
                 // record_multi 5, so 86400 / (5 * 60) = 288 points. Needs record_multi,
                 // record_cycle_sec and wakeup_interval_sec, so it must stay after all three are
                 // set.
-                usb_class.s_hid_config.record_points = (ushort)(usb_class.s_hid_config.record_cycle_sec / (usb_class.s_hid_config.record_multi * usb_class.s_hid_config.wakeup_interval_sec));
-                // Never ask for more points than the hardware can store.
-                if (usb_class.s_hid_config.record_points > HW_max_points) usb_class.s_hid_config.record_points = HW_max_points;
+                // Never ask for more points than the hardware can store; the limit is applied
+                // before the 16-bit cast.
+                usb_class.s_hid_config.record_points = (ushort)Math.Min(usb_class.s_hid_config.record_cycle_sec / (usb_class.s_hid_config.record_multi * usb_class.s_hid_config.wakeup_interval_sec), HW_max_points);
                
 
                 if (checkBox_disable_on.Checked)

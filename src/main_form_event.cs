@@ -14,32 +14,24 @@ namespace datalogger {
             label_alarm_temp_c_f3.Text = radioButton_c.Text;
             label_alarm_temp_c_f4.Text = radioButton_c.Text;
             if (radioButton_c.Checked == true) {
-                double temp_qqq = 0;
                 // Fahrenheit to Celsius. For example, 212 gives (212-32)*5/9 = 100.0, and 32 gives
                 // 0.0.
-                temp_qqq = (Convert.ToDouble(comboBox_alarm_high.Text) - 32) * 5 / 9;
-                comboBox_alarm_high.Text = temp_qqq.ToString("0.0");
-                temp_qqq = (Convert.ToDouble(comboBox_alarm_temp1.Text) - 32) * 5 / 9;
-                comboBox_alarm_temp1.Text = temp_qqq.ToString("0.0");
-                temp_qqq = (Convert.ToDouble(comboBox_alarm_temp2.Text) - 32) * 5 / 9;
-                comboBox_alarm_temp2.Text = temp_qqq.ToString("0.0");
-                temp_qqq = (Convert.ToDouble(comboBox_alarm_temp3.Text) - 32) * 5 / 9;
-                comboBox_alarm_temp3.Text = temp_qqq.ToString("0.0");
-                temp_qqq = (Convert.ToDouble(comboBox_alarm_temp4.Text) - 32) * 5 / 9;
-                comboBox_alarm_temp4.Text = temp_qqq.ToString("0.0");
+                comboBox_alarm_high.Text = temp_text_c_f(comboBox_alarm_high.Text, false);
+                comboBox_alarm_temp1.Text = temp_text_c_f(comboBox_alarm_temp1.Text, false);
+                comboBox_alarm_temp2.Text = temp_text_c_f(comboBox_alarm_temp2.Text, false);
+                comboBox_alarm_temp3.Text = temp_text_c_f(comboBox_alarm_temp3.Text, false);
+                comboBox_alarm_temp4.Text = temp_text_c_f(comboBox_alarm_temp4.Text, false);
 
-                temp_qqq = (Convert.ToDouble(comboBox_start_mode_temp_l.Text) - 32) * 5 / 9;
-                comboBox_start_mode_temp_l.Text = temp_qqq.ToString("0.0");
-                temp_qqq = (Convert.ToDouble(comboBox_start_mode_temp_h.Text) - 32) * 5 / 9;
-                comboBox_start_mode_temp_h.Text = temp_qqq.ToString("0.0");
+                comboBox_start_mode_temp_l.Text = temp_text_c_f(comboBox_start_mode_temp_l.Text, false);
+                comboBox_start_mode_temp_h.Text = temp_text_c_f(comboBox_start_mode_temp_h.Text, false);
             }
 
             // The current values are read before the item lists are cleared, so they can be put
             // back after the rebuild.
-            double qq_T1 = Convert.ToDouble(comboBox_alarm_temp1.Text);
-            double qq_T2 = Convert.ToDouble(comboBox_alarm_temp2.Text);
-            double qq_T3 = Convert.ToDouble(comboBox_alarm_temp3.Text);
-            double qq_T4 = Convert.ToDouble(comboBox_alarm_temp4.Text);
+            string qq_T1 = comboBox_alarm_temp1.Text;
+            string qq_T2 = comboBox_alarm_temp2.Text;
+            string qq_T3 = comboBox_alarm_temp3.Text;
+            string qq_T4 = comboBox_alarm_temp4.Text;
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();
             comboBox_alarm_temp3.Items.Clear();
@@ -53,8 +45,6 @@ namespace datalogger {
                     comboBox_alarm_temp4.Items.Add(i.ToString());
                 }
 
-                // Plain ToString here can drop the ".0" that the conversion wrote. For example,
-                // 100.0 becomes "100".
                 comboBox_alarm_temp1.Text = qq_T1.ToString();
                 comboBox_alarm_temp2.Text = qq_T2.ToString();
                 comboBox_alarm_temp3.Text = qq_T3.ToString();
@@ -109,40 +99,24 @@ namespace datalogger {
             label_alarm_temp_c_f3.Text = radioButton_f.Text;
             label_alarm_temp_c_f4.Text = radioButton_f.Text;
             if (radioButton_f.Checked == true) {
-                double temp_qqq = 0;
-
-                temp_qqq = Convert.ToDouble(comboBox_alarm_high.Text);
                 // Celsius to Fahrenheit. For example, 100 gives 100*9/5+32 = 212.0, and -40 stays
                 // -40.0.
-                temp_qqq = temp_qqq * 9 / 5 + 32;
-                comboBox_alarm_high.Text = temp_qqq.ToString("0.0");
-                temp_qqq = Convert.ToDouble(comboBox_alarm_temp1.Text);
-                temp_qqq = temp_qqq * 9 / 5 + 32;
-                comboBox_alarm_temp1.Text = temp_qqq.ToString("0.0");
-                temp_qqq = Convert.ToDouble(comboBox_alarm_temp2.Text);
-                temp_qqq = temp_qqq * 9 / 5 + 32;
-                comboBox_alarm_temp2.Text = temp_qqq.ToString("0.0");
-                temp_qqq = Convert.ToDouble(comboBox_alarm_temp3.Text);
-                temp_qqq = temp_qqq * 9 / 5 + 32;
-                comboBox_alarm_temp3.Text = temp_qqq.ToString("0.0");
-                temp_qqq = Convert.ToDouble(comboBox_alarm_temp4.Text);
-                temp_qqq = temp_qqq * 9 / 5 + 32;
-                comboBox_alarm_temp4.Text = temp_qqq.ToString("0.0");
+                comboBox_alarm_high.Text = temp_text_c_f(comboBox_alarm_high.Text, true);
+                comboBox_alarm_temp1.Text = temp_text_c_f(comboBox_alarm_temp1.Text, true);
+                comboBox_alarm_temp2.Text = temp_text_c_f(comboBox_alarm_temp2.Text, true);
+                comboBox_alarm_temp3.Text = temp_text_c_f(comboBox_alarm_temp3.Text, true);
+                comboBox_alarm_temp4.Text = temp_text_c_f(comboBox_alarm_temp4.Text, true);
 
-                temp_qqq = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
-                temp_qqq = temp_qqq * 9 / 5 + 32;
-                comboBox_start_mode_temp_l.Text = temp_qqq.ToString("0.0");
-                temp_qqq = Convert.ToDouble(comboBox_start_mode_temp_h.Text);
-                temp_qqq = temp_qqq * 9 / 5 + 32;
-                comboBox_start_mode_temp_h.Text = temp_qqq.ToString("0.0");
+                comboBox_start_mode_temp_l.Text = temp_text_c_f(comboBox_start_mode_temp_l.Text, true);
+                comboBox_start_mode_temp_h.Text = temp_text_c_f(comboBox_start_mode_temp_h.Text, true);
             }
 
-            double qq_T1 = Convert.ToDouble(comboBox_alarm_temp1.Text);
-            double qq_T2 = Convert.ToDouble(comboBox_alarm_temp2.Text);
-            double qq_T3 = Convert.ToDouble(comboBox_alarm_temp3.Text);
-            double qq_T4 = Convert.ToDouble(comboBox_alarm_temp4.Text);
+            string qq_T1 = comboBox_alarm_temp1.Text;
+            string qq_T2 = comboBox_alarm_temp2.Text;
+            string qq_T3 = comboBox_alarm_temp3.Text;
+            string qq_T4 = comboBox_alarm_temp4.Text;
             // The high alarm is saved and rebuilt here together with the four alarm temperatures.
-            double qq_H = Convert.ToDouble(comboBox_alarm_high.Text);
+            string qq_H = comboBox_alarm_high.Text;
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();
             comboBox_alarm_temp3.Items.Clear();
@@ -203,6 +177,14 @@ namespace datalogger {
         }
         private void radioButton_f_Click(object sender, EventArgs e) {
 
+        }
+
+        // Converts a temperature text to the other unit with one decimal. Text that is no number,
+        // such as an emptied box, stays as it is for the live check to flag.
+        private string temp_text_c_f(string text, bool to_f) {
+            double value;
+            if (!double.TryParse(text, out value)) return text;
+            return (to_f ? value * 9 / 5 + 32 : (value - 32) * 5 / 9).ToString("0.0");
         }
         //载入模式。
         private void comboBox_start_mode_SelectedIndexChanged(object sender, EventArgs e) {

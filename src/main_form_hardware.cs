@@ -162,11 +162,11 @@ namespace datalogger
                 {
                     px = "Min";
                 }
-                else if (this.comboBox_start_delay_unit.Text == "时")
+                else if (this.comboBox_start_delay_unit.Text == "时" || this.comboBox_start_delay_unit.Text == "Hour")
                 {
                     px = "Hour";
                 }
-                else if (this.comboBox_start_delay_unit.Text == "天")
+                else if (this.comboBox_start_delay_unit.Text == "天" || this.comboBox_start_delay_unit.Text == "Day")
                 {
                     px = "Day";
                 }
@@ -184,11 +184,11 @@ namespace datalogger
                 this.checkBox_time_out.Text = "";
                 // Text that is neither "below" nor "between", including an empty box, is mapped to
                 // "above".
-                if (this.comboBox_temp_start.Text == "低于温度启动")
+                if (this.comboBox_temp_start.Text == "低于温度启动" || this.comboBox_temp_start.Text == "start below temp")
                 {
                     px = "start below temp";
                 }
-                else if (this.comboBox_temp_start.Text == "中间温度启动")
+                else if (this.comboBox_temp_start.Text == "中间温度启动" || this.comboBox_temp_start.Text == "start between temp")
                 {
                     px = "start between temp";
                 }
@@ -206,7 +206,7 @@ namespace datalogger
                 // The mapping reads "秒" to "Sec", but the rebuilt list holds only Min and Hour.
                 // Setting Text to "Sec" is allowed on an editable combo box even when no item
                 // matches it.
-                if (this.comboBox_interval_unit.Text == "秒")
+                if (this.comboBox_interval_unit.Text == "秒" || this.comboBox_interval_unit.Text == "Sec")
                 {
                     px = "Sec";
                 }
@@ -214,7 +214,7 @@ namespace datalogger
                 {
                     px = "Min";
                 }
-                else if (this.comboBox_interval_unit.Text == "时")
+                else if (this.comboBox_interval_unit.Text == "时" || this.comboBox_interval_unit.Text == "Hour")
                 {
                     px = "Hour";
                 }
@@ -227,11 +227,11 @@ namespace datalogger
                 this.comboBox_interval_unit.Items.Add("Hour");
                 this.comboBox_interval_unit.Text = px;
                 this.label_log_cycle.Text = "Log Cycle:";
-                if (this.comboBox_cycle_unit.Text == "分")
+                if (this.comboBox_cycle_unit.Text == "分" || this.comboBox_cycle_unit.Text == "Min")
                 {
                     px = "Min";
                 }
-                else if (this.comboBox_cycle_unit.Text == "时")
+                else if (this.comboBox_cycle_unit.Text == "时" || this.comboBox_cycle_unit.Text == "Hour")
                 {
                     px = "Hour";
                 }
@@ -280,11 +280,11 @@ namespace datalogger
                 {
                     px = "Min";
                 }
-                else if (this.comboBox_alarm_delay_unit1.Text == "时")
+                else if (this.comboBox_alarm_delay_unit1.Text == "时" || this.comboBox_alarm_delay_unit1.Text == "Hour")
                 {
                     px = "Hour";
                 }
-                else if (this.comboBox_alarm_delay_unit1.Text == "天")
+                else if (this.comboBox_alarm_delay_unit1.Text == "天" || this.comboBox_alarm_delay_unit1.Text == "Day")
                 {
                     px = "Day";
                 }
@@ -313,11 +313,11 @@ namespace datalogger
                 {
                     px = "Min";
                 }
-                else if (this.comboBox_alarm_delay_unit2.Text == "时")
+                else if (this.comboBox_alarm_delay_unit2.Text == "时" || this.comboBox_alarm_delay_unit2.Text == "Hour")
                 {
                     px = "Hour";
                 }
-                else if (this.comboBox_alarm_delay_unit2.Text == "天")
+                else if (this.comboBox_alarm_delay_unit2.Text == "天" || this.comboBox_alarm_delay_unit2.Text == "Day")
                 {
                     px = "Day";
                 }
@@ -346,11 +346,11 @@ namespace datalogger
                 {
                     px = "Min";
                 }
-                else if (this.comboBox_alarm_delay_unit3.Text == "时")
+                else if (this.comboBox_alarm_delay_unit3.Text == "时" || this.comboBox_alarm_delay_unit3.Text == "Hour")
                 {
                     px = "Hour";
                 }
-                else if (this.comboBox_alarm_delay_unit3.Text == "天")
+                else if (this.comboBox_alarm_delay_unit3.Text == "天" || this.comboBox_alarm_delay_unit3.Text == "Day")
                 {
                     px = "Day";
                 }
@@ -379,11 +379,11 @@ namespace datalogger
                 {
                     px = "Min";
                 }
-                else if (this.comboBox_alarm_delay_unit4.Text == "时")
+                else if (this.comboBox_alarm_delay_unit4.Text == "时" || this.comboBox_alarm_delay_unit4.Text == "Hour")
                 {
                     px = "Hour";
                 }
-                else if (this.comboBox_alarm_delay_unit4.Text == "天")
+                else if (this.comboBox_alarm_delay_unit4.Text == "天" || this.comboBox_alarm_delay_unit4.Text == "Day")
                 {
                     px = "Day";
                 }
@@ -416,11 +416,11 @@ namespace datalogger
                 {
                     px = "Min";
                 }
-                else if (this.comboBox_alarm_delay_unit_hum.Text == "时")
+                else if (this.comboBox_alarm_delay_unit_hum.Text == "时" || this.comboBox_alarm_delay_unit_hum.Text == "Hour")
                 {
                     px = "Hour";
                 }
-                else if (this.comboBox_alarm_delay_unit_hum.Text == "天")
+                else if (this.comboBox_alarm_delay_unit_hum.Text == "天" || this.comboBox_alarm_delay_unit_hum.Text == "Day")
                 {
                     px = "Day";
                 }
@@ -502,11 +502,11 @@ namespace datalogger
                 {
                     px = "分";
                 }
-                else if (this.comboBox_start_delay_unit.Text == "Hour")
+                else if (this.comboBox_start_delay_unit.Text == "Hour" || this.comboBox_start_delay_unit.Text == "时")
                 {
                     px = "时";
                 }
-                else if (this.comboBox_start_delay_unit.Text == "Day")
+                else if (this.comboBox_start_delay_unit.Text == "Day" || this.comboBox_start_delay_unit.Text == "天")
                 {
                     px = "天";
                 }
@@ -522,11 +522,11 @@ namespace datalogger
                 this.label_start_time.Text = "定时时间:";
                 this.label_time_out.Text = "超时:";
                 this.checkBox_time_out.Text = "";
-                if (this.comboBox_temp_start.Text == "start below temp")
+                if (this.comboBox_temp_start.Text == "start below temp" || this.comboBox_temp_start.Text == "低于温度启动")
                 {
                     px = "低于温度启动";
                 }
-                else if (this.comboBox_temp_start.Text == "start between temp")
+                else if (this.comboBox_temp_start.Text == "start between temp" || this.comboBox_temp_start.Text == "中间温度启动")
                 {
                     px = "中间温度启动";
                 }
@@ -541,7 +541,7 @@ namespace datalogger
                 this.comboBox_temp_start.Text = px;
                 this.label_time_zone.Text = "时区:";
                 this.label_log_interval.Text = "记录间隔:";
-                if (this.comboBox_interval_unit.Text == "Sec")
+                if (this.comboBox_interval_unit.Text == "Sec" || this.comboBox_interval_unit.Text == "秒")
                 {
                     px = "秒";
                 }
@@ -549,7 +549,7 @@ namespace datalogger
                 {
                     px = "分";
                 }
-                else if (this.comboBox_interval_unit.Text == "Hour")
+                else if (this.comboBox_interval_unit.Text == "Hour" || this.comboBox_interval_unit.Text == "时")
                 {
                     px = "时";
                 }
@@ -562,11 +562,11 @@ namespace datalogger
                 this.comboBox_interval_unit.Items.Add("时");
                 this.comboBox_interval_unit.Text = px;
                 this.label_log_cycle.Text = "记录周期:";
-                if (this.comboBox_cycle_unit.Text == "Min")
+                if (this.comboBox_cycle_unit.Text == "Min" || this.comboBox_cycle_unit.Text == "分")
                 {
                     px = "分";
                 }
-                else if (this.comboBox_cycle_unit.Text == "Hour")
+                else if (this.comboBox_cycle_unit.Text == "Hour" || this.comboBox_cycle_unit.Text == "时")
                 {
                     px = "时";
                 }
@@ -607,11 +607,11 @@ namespace datalogger
                 {
                     px = "分";
                 }
-                else if (this.comboBox_alarm_delay_unit1.Text == "Hour")
+                else if (this.comboBox_alarm_delay_unit1.Text == "Hour" || this.comboBox_alarm_delay_unit1.Text == "时")
                 {
                     px = "时";
                 }
-                else if (this.comboBox_alarm_delay_unit1.Text == "Day")
+                else if (this.comboBox_alarm_delay_unit1.Text == "Day" || this.comboBox_alarm_delay_unit1.Text == "天")
                 {
                     px = "天";
                 }
@@ -640,11 +640,11 @@ namespace datalogger
                 {
                     px = "分";
                 }
-                else if (this.comboBox_alarm_delay_unit2.Text == "Hour")
+                else if (this.comboBox_alarm_delay_unit2.Text == "Hour" || this.comboBox_alarm_delay_unit2.Text == "时")
                 {
                     px = "时";
                 }
-                else if (this.comboBox_alarm_delay_unit2.Text == "Day")
+                else if (this.comboBox_alarm_delay_unit2.Text == "Day" || this.comboBox_alarm_delay_unit2.Text == "天")
                 {
                     px = "天";
                 }
@@ -673,11 +673,11 @@ namespace datalogger
                 {
                     px = "分";
                 }
-                else if (this.comboBox_alarm_delay_unit3.Text == "Hour")
+                else if (this.comboBox_alarm_delay_unit3.Text == "Hour" || this.comboBox_alarm_delay_unit3.Text == "时")
                 {
                     px = "时";
                 }
-                else if (this.comboBox_alarm_delay_unit3.Text == "Day")
+                else if (this.comboBox_alarm_delay_unit3.Text == "Day" || this.comboBox_alarm_delay_unit3.Text == "天")
                 {
                     px = "天";
                 }
@@ -706,11 +706,11 @@ namespace datalogger
                 {
                     px = "分";
                 }
-                else if (this.comboBox_alarm_delay_unit4.Text == "Hour")
+                else if (this.comboBox_alarm_delay_unit4.Text == "Hour" || this.comboBox_alarm_delay_unit4.Text == "时")
                 {
                     px = "时";
                 }
-                else if (this.comboBox_alarm_delay_unit4.Text == "Day")
+                else if (this.comboBox_alarm_delay_unit4.Text == "Day" || this.comboBox_alarm_delay_unit4.Text == "天")
                 {
                     px = "天";
                 }
@@ -743,11 +743,11 @@ namespace datalogger
                 {
                     px = "分";
                 }
-                else if (this.comboBox_alarm_delay_unit_hum.Text == "Hour")
+                else if (this.comboBox_alarm_delay_unit_hum.Text == "Hour" || this.comboBox_alarm_delay_unit_hum.Text == "时")
                 {
                     px = "时";
                 }
-                else if (this.comboBox_alarm_delay_unit_hum.Text == "Day")
+                else if (this.comboBox_alarm_delay_unit_hum.Text == "Day" || this.comboBox_alarm_delay_unit_hum.Text == "天")
                 {
                     px = "天";
                 }

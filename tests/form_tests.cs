@@ -12,8 +12,10 @@ public class form_tests
         using (var p = new running_program())
         {
             p.set("comboBox_alarm_temp1", "30");
+            p.set("comboBox_alarm_temp2", "");
             p.run(() => p.find<RadioButton>("radioButton_f").PerformClick());
             Assert.Equal(86.0, double.Parse(p.text("comboBox_alarm_temp1")));
+            Assert.Equal("", p.text("comboBox_alarm_temp2"));
             Assert.Equal(104.0, double.Parse(p.text("comboBox_alarm_high")));
             Assert.Equal("℉", p.text("label_alarm_temp_c_f1"));
             Assert.Equal("℉", p.text("label_temp_adjust_type"));

@@ -97,6 +97,28 @@ public class submit_tests
     }
 
     [Fact]
+    public void only_an_enabled_alarm_shown_red_stops_submit()
+    {
+        using (var p = new running_program(""))
+        {
+            ready(p);
+            p.tick("checkBox_alarm_enable2");
+            p.set("comboBox_alarm_temp2", "");
+            p.wait(() => p.back("comboBox_alarm_temp2") == System.Drawing.Color.Red);
+            p.tick("checkBox_alarm_enable2", false);
+            p.tick("checkBox_alarm_enable1");
+            p.click("button_write");
+            Assert.Equal("Configuration succeeded!", p.text("label_new_notice"));
+
+            p.tick("checkBox_alarm_enable4");
+            p.set("comboBox_alarm_temp4", "");
+            p.click("button_write");
+            Assert.Empty(p.dialogs);
+            Assert.Equal(2, rows(p).Length);
+        }
+    }
+
+    [Fact]
     public void certificate_is_sent_encrypted_with_its_length_in_the_configuration()
     {
         using (var p = new running_program("", with_images))
