@@ -190,7 +190,8 @@ namespace datalogger {
             textBox_jiaozhun_date.Text = DateTime.Now.Day.ToString("00") + "/" + DateTime.Now.Month.ToString("00") + "/" + DateTime.Now.Year.ToString("0000");
             // The valid-until date is the same day and month, two years later (28 February for a
             // 29 February).
-            textBox_youxiao_date.Text = DateTime.Now.AddYears(2).Day.ToString("00") + "/" + DateTime.Now.AddYears(2).Month.ToString("00") + "/" + DateTime.Now.AddYears(2).Year.ToString("0000");
+            DateTime valid_until = DateTime.Now.AddYears(2);
+            textBox_youxiao_date.Text = valid_until.Day.ToString("00") + "/" + valid_until.Month.ToString("00") + "/" + valid_until.Year.ToString("0000");
             textBox_jiaozhun_temp.Text = "24.8";
             textBox_jiaozhun_hum.Text = "46.6";
         }
