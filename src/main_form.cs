@@ -82,7 +82,7 @@ namespace datalogger
                     return 0;
                 }
 
-                s_all.Text2 = "";
+                s_all.summary = "";
                 if (checkBox_serial_number.Checked)
                 {
                     // The header byte tells the device whether the serial number is to be written.
@@ -98,7 +98,7 @@ namespace datalogger
                     for (i = 0; i < 9; i++)
                         p[i] = (byte)textBox_barcode.Text.Substring(i, 1).ToArray()[0];
                                 
-                s_all.Text2 = s_all.Text2 + textBox_barcode.Text + ",";
+                s_all.summary = s_all.summary + textBox_barcode.Text + ",";
 
                 fixed (byte* p = usb_class.s_hid_config.eto_msg)
                 {
@@ -119,7 +119,7 @@ namespace datalogger
                     usb_class.s_hid_config.wakeup_interval_sec = 60;
                 }
                 
-                s_all.Text2 = s_all.Text2 + label_wakeup_sec.Text + ",";
+                s_all.summary = s_all.summary + label_wakeup_sec.Text + ",";
                 switch (comboBox_interval_unit.Text)
                 {
                     case "Min":
@@ -145,7 +145,7 @@ namespace datalogger
                         usb_class.s_hid_config.record_multi = (ushort)(Convert.ToUInt16(comboBox_interval.Text) * 3600 * 24 / usb_class.s_hid_config.wakeup_interval_sec);
                         break;
                 }
-                s_all.Text2 = s_all.Text2 + comboBox_interval.Text + comboBox_interval_unit.Text + ",";
+                s_all.summary = s_all.summary + comboBox_interval.Text + comboBox_interval_unit.Text + ",";
 
                 switch (comboBox_cycle_unit.Text)
                 {
@@ -168,7 +168,7 @@ namespace datalogger
                         usb_class.s_hid_config.record_cycle_sec = Convert.ToUInt32(comboBox_cycle.Text) * 3600 * 24;
                         break;
                 }
-                s_all.Text2 = s_all.Text2 + comboBox_cycle.Text + comboBox_cycle_unit.Text + ",";
+                s_all.summary = s_all.summary + comboBox_cycle.Text + comboBox_cycle_unit.Text + ",";
 
                 switch (comboBox_start_delay_unit.Text)
                 {
@@ -193,7 +193,7 @@ namespace datalogger
                         usb_class.s_hid_config.start_delay_multi = (ushort)((Convert.ToUInt32(comboBox_start_delay.Text) * 3600 * 24) / usb_class.s_hid_config.wakeup_interval_sec);
                         break;
                 }
-                s_all.Text2 = s_all.Text2 + comboBox_start_delay.Text + comboBox_start_delay_unit.Text + ",";
+                s_all.summary = s_all.summary + comboBox_start_delay.Text + comboBox_start_delay_unit.Text + ",";
 
                 // The time zone goes to the device as text without the "UTC" prefix and is
                 // zero-terminated. Example: "UTC+8" is stored as "+8" followed by 0. Plain "UTC"
@@ -211,7 +211,7 @@ namespace datalogger
                         }
                         p[i-3] = 0;
                     }
-                s_all.Text2 = s_all.Text2 + comboBox_time_zone.Text + ",";
+                s_all.summary = s_all.summary + comboBox_time_zone.Text + ",";
 
                 switch (comboBox_time_zone.Text)
                 {
@@ -271,7 +271,7 @@ namespace datalogger
                         break;
                 }
                 // The leading apostrophe makes spreadsheet programs keep the timestamp as text.
-                s_all.Text2 = s_all.Text2 + "'" + time_now.ToString() + ",";
+                s_all.summary = s_all.summary + "'" + time_now.ToString() + ",";
                 // The year is stored as an offset from 2000 in one byte. Example: 2024 is stored
                 // as 24.
                 usb_class.s_hid_config.s_time_set.year = (byte)(time_now.Year - 2000);
@@ -286,28 +286,28 @@ namespace datalogger
                     case "English":
                     case "英文":
                         usb_class.s_hid_config.lan = (byte)'E';
-                        s_all.Text2 = s_all.Text2 + "EN,";
+                        s_all.summary = s_all.summary + "EN,";
                         break;
                     case "Russian":
                     case "俄文":
                         usb_class.s_hid_config.lan = (byte)'R';
-                        s_all.Text2 = s_all.Text2 + "RU,";
+                        s_all.summary = s_all.summary + "RU,";
                         break;
                     case "中文":
                     case "China":
                         usb_class.s_hid_config.lan = (byte)'C';
-                        s_all.Text2 = s_all.Text2 + "CN,";
+                        s_all.summary = s_all.summary + "CN,";
                         break;
                 }
 
                 // Separators are written as words so that a comma or semicolon does not split the
                 // summary line.
                 if (comboBox_csv.Text == ",")
-                    s_all.Text2 = s_all.Text2 + "comma,";
+                    s_all.summary = s_all.summary + "comma,";
                 else if (comboBox_csv.Text == ";")
-                    s_all.Text2 = s_all.Text2 + "semicolon,";
+                    s_all.summary = s_all.summary + "semicolon,";
                 else
-                    s_all.Text2 = s_all.Text2 + comboBox_csv.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_csv.Text + ",";
 
 
                 switch (comboBox_start_mode.Text)
@@ -318,7 +318,7 @@ namespace datalogger
                         break;
                         
                 }
-                s_all.Text2 = s_all.Text2 + comboBox_start_mode.Text + ",";
+                s_all.summary = s_all.summary + comboBox_start_mode.Text + ",";
 
 
                 // When this box is checked, manual stop is turned off, so the summary records
@@ -326,31 +326,31 @@ namespace datalogger
                 if (checkBox_manual_stop_enable.Checked)
                 {
                     usb_class.s_hid_config.manual_stop_disable = 1;
-                    s_all.Text2 = s_all.Text2 + "Disable,";
+                    s_all.summary = s_all.summary + "Disable,";
                 
                 }
                 else
                 {
                     usb_class.s_hid_config.manual_stop_disable = 0;
-                    s_all.Text2 = s_all.Text2 + "Enable,";
+                    s_all.summary = s_all.summary + "Enable,";
 
                 }
 
                 // Stopping over USB is always allowed.
                 usb_class.s_hid_config.usb_stop_disable = 0;
-                s_all.Text2 = s_all.Text2 + "Enable,";
+                s_all.summary = s_all.summary + "Enable,";
 
 
                 if (checkBox_restart_enable.Checked)
                 {
                     usb_class.s_hid_config.restart_enable = 1;
-                    s_all.Text2 = s_all.Text2 + "Enable,";
+                    s_all.summary = s_all.summary + "Enable,";
 
                 }
                 else
                 {
                     usb_class.s_hid_config.restart_enable = 0;
-                    s_all.Text2 = s_all.Text2 + "Disable,";
+                    s_all.summary = s_all.summary + "Disable,";
                 }
 
                
@@ -358,12 +358,12 @@ namespace datalogger
                 if (radioButton_c.Checked)
                 {
                     usb_class.s_hid_config.temp_type = (byte)'C';
-                    s_all.Text2 = s_all.Text2 + "C,";
+                    s_all.summary = s_all.summary + "C,";
                 }
                 else
                 {
                     usb_class.s_hid_config.temp_type = (byte)'F';
-                    s_all.Text2 = s_all.Text2 + " F,";
+                    s_all.summary = s_all.summary + " F,";
                 }
 
                 // The separator byte is ',' (0x2C) only when a comma is chosen. Any other choice
@@ -395,7 +395,7 @@ namespace datalogger
                             usb_class.s_hid_config.alarm1.alarm_type = (byte)'C';
                             break;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_type1.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_type1.Text + ",";
 
                     switch (comboBox_alarm_delay_unit1.Text)
                     {
@@ -417,7 +417,7 @@ namespace datalogger
                             break;
 
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_delay1.Text + comboBox_alarm_delay_unit1.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_delay1.Text + comboBox_alarm_delay_unit1.Text + ",";
 
                     switch (comboBox_low_high1.Text)
                     {
@@ -428,7 +428,7 @@ namespace datalogger
                             usb_class.s_hid_config.alarm1.alarm_mode = (byte)'L';
                             break;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_low_high1.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_low_high1.Text + ",";
 
                     // Thresholds are sent in tenths of a degree as sign and magnitude: bit 15 is
                     // the sign and the low bits hold the absolute value. Example: -12.5 becomes
@@ -444,13 +444,13 @@ namespace datalogger
                     {
                         usb_class.s_hid_config.alarm1.alarm_temp = (ushort)i;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_temp1.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_temp1.Text + ",";
                 }
                 else
                 {
                     usb_class.s_hid_config.alarm1.alarm_type = (byte)'N';
                     // A disabled alarm still adds four fields, so later columns stay in place.
-                    s_all.Text2 = s_all.Text2 + "NA,NA,NA,NA,";
+                    s_all.summary = s_all.summary + "NA,NA,NA,NA,";
                 }
 
                 if (checkBox_alarm_enable2.Checked)
@@ -466,7 +466,7 @@ namespace datalogger
                             usb_class.s_hid_config.alarm2.alarm_type = (byte)'C';
                             break;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_type2.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_type2.Text + ",";
 
                     switch (comboBox_alarm_delay_unit2.Text)
                     {
@@ -488,7 +488,7 @@ namespace datalogger
                             break;
 
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_delay2.Text + comboBox_alarm_delay_unit2.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_delay2.Text + comboBox_alarm_delay_unit2.Text + ",";
 
                     switch (comboBox_low_high2.Text)
                     {
@@ -499,7 +499,7 @@ namespace datalogger
                             usb_class.s_hid_config.alarm2.alarm_mode = (byte)'L';
                             break;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_low_high2.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_low_high2.Text + ",";
 
                     i = (int)(10 * Convert.ToDouble(comboBox_alarm_temp2.Text));
                     if (i < 0)
@@ -511,12 +511,12 @@ namespace datalogger
                     {
                         usb_class.s_hid_config.alarm2.alarm_temp = (ushort)i;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_temp2.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_temp2.Text + ",";
                 }
                 else
                 {
                     usb_class.s_hid_config.alarm2.alarm_type = (byte)'N';
-                    s_all.Text2 = s_all.Text2 + "NA,NA,NA,NA,";
+                    s_all.summary = s_all.summary + "NA,NA,NA,NA,";
                 }
 
                 if (checkBox_alarm_enable3.Checked)
@@ -532,7 +532,7 @@ namespace datalogger
                             usb_class.s_hid_config.alarm3.alarm_type = (byte)'C';
                             break;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_type3.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_type3.Text + ",";
 
                     switch (comboBox_alarm_delay_unit3.Text)
                     {
@@ -554,7 +554,7 @@ namespace datalogger
                             break;
 
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_delay3.Text + comboBox_alarm_delay_unit3.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_delay3.Text + comboBox_alarm_delay_unit3.Text + ",";
 
                     switch (comboBox_low_high3.Text)
                     {
@@ -565,7 +565,7 @@ namespace datalogger
                             usb_class.s_hid_config.alarm3.alarm_mode = (byte)'L';
                             break;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_low_high3.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_low_high3.Text + ",";
 
                     i = (int)(10 * Convert.ToDouble(comboBox_alarm_temp3.Text));
                     if (i < 0)
@@ -577,12 +577,12 @@ namespace datalogger
                     {
                         usb_class.s_hid_config.alarm3.alarm_temp = (ushort)i;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_temp3.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_temp3.Text + ",";
                 }
                 else
                 {
                     usb_class.s_hid_config.alarm3.alarm_type = (byte)'N';
-                    s_all.Text2 = s_all.Text2 + "NA,NA,NA,NA,";
+                    s_all.summary = s_all.summary + "NA,NA,NA,NA,";
                 }
 
                 if (checkBox_alarm_enable4.Checked)
@@ -598,7 +598,7 @@ namespace datalogger
                             usb_class.s_hid_config.alarm4.alarm_type = (byte)'C';
                             break;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_type4.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_type4.Text + ",";
 
                     switch (comboBox_alarm_delay_unit4.Text)
                     {
@@ -620,7 +620,7 @@ namespace datalogger
                             break;
 
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_delay4.Text + comboBox_alarm_delay_unit4.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_delay4.Text + comboBox_alarm_delay_unit4.Text + ",";
 
                     switch (comboBox_low_high4.Text)
                     {
@@ -631,7 +631,7 @@ namespace datalogger
                             usb_class.s_hid_config.alarm4.alarm_mode = (byte)'L';
                             break;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_low_high4.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_low_high4.Text + ",";
 
                     i = (int)(10 * Convert.ToDouble(comboBox_alarm_temp4.Text));
                     if (i < 0)
@@ -643,12 +643,12 @@ namespace datalogger
                     {
                         usb_class.s_hid_config.alarm4.alarm_temp = (ushort)i;
                     }
-                    s_all.Text2 = s_all.Text2 + comboBox_alarm_temp4.Text + ",";
+                    s_all.summary = s_all.summary + comboBox_alarm_temp4.Text + ",";
                 }
                 else
                 {
                     usb_class.s_hid_config.alarm4.alarm_type = (byte)'N';
-                    s_all.Text2 = s_all.Text2 + "NA,NA,NA,NA,";
+                    s_all.summary = s_all.summary + "NA,NA,NA,NA,";
                 }
 
                 // A password is used only when it has 1 to 8 characters. Any other length sends
@@ -662,12 +662,12 @@ namespace datalogger
                             p[i] = (byte)textBox_password.Text.Substring(i, 1).ToArray()[0];
                             
                     
-                    s_all.Text2 = s_all.Text2 + textBox_password.Text;
+                    s_all.summary = s_all.summary + textBox_password.Text;
                 }
                 else
                 {
                     usb_class.s_hid_config.password_len = 0;
-                    s_all.Text2 = s_all.Text2 + "NA";
+                    s_all.summary = s_all.summary + "NA";
                 }
 
                 
@@ -697,7 +697,7 @@ namespace datalogger
                     // -15.
                     usb_class.s_hid_config.temp_adjust = (short)(10 * Convert.ToDouble(comboBox_temp_adjust.Text));  
                     usb_class.s_hid_config.hum_adjust = (short)(10 * Convert.ToDouble(comboBox_hum_adjust.Text)); 
-                    s_all.Text2 = s_all.Text2 + ",adj enable," + comboBox_temp_adjust.Text + "," + comboBox_hum_adjust.Text;
+                    s_all.summary = s_all.summary + ",adj enable," + comboBox_temp_adjust.Text + "," + comboBox_hum_adjust.Text;
                 }
                 else if (checkBox_adjust_keep.Checked) 
                 {
@@ -706,7 +706,7 @@ namespace datalogger
                     // the combo box values.
                     usb_class.s_hid_config.temp_adjust = temp_adjust_last;
                     usb_class.s_hid_config.hum_adjust = hum_adjust_last;
-                    s_all.Text2 = s_all.Text2 + ",adj enable,"+ comboBox_temp_adjust.Text+","+ comboBox_hum_adjust.Text;
+                    s_all.summary = s_all.summary + ",adj enable,"+ comboBox_temp_adjust.Text+","+ comboBox_hum_adjust.Text;
                 
                 }
                 else
@@ -714,19 +714,19 @@ namespace datalogger
                     usb_class.s_hid_config.adjust_enable = 0;
                     usb_class.s_hid_config.temp_adjust = 0;
                     usb_class.s_hid_config.hum_adjust = 0;
-                    s_all.Text2 = s_all.Text2 + ",adj disable," + comboBox_temp_adjust.Text + "," + comboBox_hum_adjust.Text;
+                    s_all.summary = s_all.summary + ",adj disable," + comboBox_temp_adjust.Text + "," + comboBox_hum_adjust.Text;
 
                 }
 
                 if (checkBox_pdfFirst.Checked)
                 {
                     usb_class.s_hid_config.pdf_firstEnable = 1;
-                    s_all.Text2 = s_all.Text2 + ",one page" ;
+                    s_all.summary = s_all.summary + ",one page" ;
                 }
                 else
                 {
                     usb_class.s_hid_config.pdf_firstEnable = 0;
-                    s_all.Text2 = s_all.Text2 + ",all";
+                    s_all.summary = s_all.summary + ",all";
                 }
 
                 // Russian reports are encoded in windows-1251 and the others in the system ANSI
@@ -758,7 +758,7 @@ namespace datalogger
                 // Line breaks become spaces so the summary stays on one line.
                 message = message.Replace("\r", " ");
                 message = message.Replace("\n", " ");
-                s_all.Text2 = s_all.Text2 + "," + message + ",";
+                s_all.summary = s_all.summary + "," + message + ",";
 
 
                 // The four company texts are packed back to back into one buffer: device type,
@@ -851,7 +851,7 @@ namespace datalogger
                 {
                     // A return value of 0 means certificate creation failed. The configuration is
                     // then not used and no summary is saved.
-                    if (zhegnshu_pdf() == 0)
+                    if (zhengShu_pdf() == 0)
                     {
                         MessageBox.Show("证书文件创建失败!!");
                         return 0;
@@ -878,7 +878,7 @@ namespace datalogger
             {
                 // Written to the current working directory, and only after the whole configuration
                 // was built without error.
-                System.IO.File.WriteAllText("last.csv", s_all.Text2);
+                System.IO.File.WriteAllText("last.csv", s_all.summary);
 
             }
             catch(Exception)

@@ -16,7 +16,7 @@ namespace datalogger {
 		/// length in zs_bytes. It returns 1 on success and 0 after showing a message on any input,
 		/// image or size error.
 		/// </summary>
-		public int zhegnshu_pdf() {
+		public int zhengShu_pdf() {
 			int i;
 			string str;
 			string str_interval, str_interval1;

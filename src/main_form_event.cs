@@ -28,10 +28,10 @@ namespace datalogger {
 
             // The current values are read before the item lists are cleared, so they can be put
             // back after the rebuild.
-            string qq_T1 = comboBox_alarm_temp1.Text;
-            string qq_T2 = comboBox_alarm_temp2.Text;
-            string qq_T3 = comboBox_alarm_temp3.Text;
-            string qq_T4 = comboBox_alarm_temp4.Text;
+            string alarm_temp1 = comboBox_alarm_temp1.Text;
+            string alarm_temp2 = comboBox_alarm_temp2.Text;
+            string alarm_temp3 = comboBox_alarm_temp3.Text;
+            string alarm_temp4 = comboBox_alarm_temp4.Text;
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();
             comboBox_alarm_temp3.Items.Clear();
@@ -45,10 +45,10 @@ namespace datalogger {
                     comboBox_alarm_temp4.Items.Add(i.ToString());
                 }
 
-                comboBox_alarm_temp1.Text = qq_T1.ToString();
-                comboBox_alarm_temp2.Text = qq_T2.ToString();
-                comboBox_alarm_temp3.Text = qq_T3.ToString();
-                comboBox_alarm_temp4.Text = qq_T4.ToString();
+                comboBox_alarm_temp1.Text = alarm_temp1.ToString();
+                comboBox_alarm_temp2.Text = alarm_temp2.ToString();
+                comboBox_alarm_temp3.Text = alarm_temp3.ToString();
+                comboBox_alarm_temp4.Text = alarm_temp4.ToString();
 
                 // Calibration resets to 0.0 on every unit switch. The old offset is not converted.
                 comboBox_temp_adjust.Items.Clear();
@@ -68,10 +68,10 @@ namespace datalogger {
                     comboBox_alarm_temp4.Items.Add(i.ToString());
                 }
 
-                comboBox_alarm_temp1.Text = qq_T1.ToString();
-                comboBox_alarm_temp2.Text = qq_T2.ToString();
-                comboBox_alarm_temp3.Text = qq_T3.ToString();
-                comboBox_alarm_temp4.Text = qq_T4.ToString();
+                comboBox_alarm_temp1.Text = alarm_temp1.ToString();
+                comboBox_alarm_temp2.Text = alarm_temp2.ToString();
+                comboBox_alarm_temp3.Text = alarm_temp3.ToString();
+                comboBox_alarm_temp4.Text = alarm_temp4.ToString();
 
                 comboBox_temp_adjust.Items.Clear();
                 // Fahrenheit offsets go to ±27.0, which is ±15.0 °C times 9/5.
@@ -111,12 +111,12 @@ namespace datalogger {
                 comboBox_start_mode_temp_h.Text = temp_text_c_f(comboBox_start_mode_temp_h.Text, true);
             }
 
-            string qq_T1 = comboBox_alarm_temp1.Text;
-            string qq_T2 = comboBox_alarm_temp2.Text;
-            string qq_T3 = comboBox_alarm_temp3.Text;
-            string qq_T4 = comboBox_alarm_temp4.Text;
+            string alarm_temp1 = comboBox_alarm_temp1.Text;
+            string alarm_temp2 = comboBox_alarm_temp2.Text;
+            string alarm_temp3 = comboBox_alarm_temp3.Text;
+            string alarm_temp4 = comboBox_alarm_temp4.Text;
             // The high alarm is saved and rebuilt here together with the four alarm temperatures.
-            string qq_H = comboBox_alarm_high.Text;
+            string alarm_high = comboBox_alarm_high.Text;
             comboBox_alarm_temp1.Items.Clear();
             comboBox_alarm_temp2.Items.Clear();
             comboBox_alarm_temp3.Items.Clear();
@@ -134,11 +134,11 @@ namespace datalogger {
                     comboBox_alarm_high.Items.Add(i.ToString());
                 }
 
-                comboBox_alarm_temp1.Text = qq_T1.ToString();
-                comboBox_alarm_temp2.Text = qq_T2.ToString();
-                comboBox_alarm_temp3.Text = qq_T3.ToString();
-                comboBox_alarm_temp4.Text = qq_T4.ToString();
-                comboBox_alarm_high.Text = qq_H.ToString();
+                comboBox_alarm_temp1.Text = alarm_temp1.ToString();
+                comboBox_alarm_temp2.Text = alarm_temp2.ToString();
+                comboBox_alarm_temp3.Text = alarm_temp3.ToString();
+                comboBox_alarm_temp4.Text = alarm_temp4.ToString();
+                comboBox_alarm_high.Text = alarm_high.ToString();
                 //校准按钮。
                 comboBox_temp_adjust.Items.Clear();
                 for (int i = -150; i <= 150; i++) {
@@ -158,11 +158,11 @@ namespace datalogger {
                     comboBox_alarm_high.Items.Add(i.ToString());
                 }
 
-                comboBox_alarm_temp1.Text = qq_T1.ToString();
-                comboBox_alarm_temp2.Text = qq_T2.ToString();
-                comboBox_alarm_temp3.Text = qq_T3.ToString();
-                comboBox_alarm_temp4.Text = qq_T4.ToString();
-                comboBox_alarm_high.Text = qq_H.ToString();
+                comboBox_alarm_temp1.Text = alarm_temp1.ToString();
+                comboBox_alarm_temp2.Text = alarm_temp2.ToString();
+                comboBox_alarm_temp3.Text = alarm_temp3.ToString();
+                comboBox_alarm_temp4.Text = alarm_temp4.ToString();
+                comboBox_alarm_high.Text = alarm_high.ToString();
                 //校准按钮。
                 comboBox_temp_adjust.Items.Clear();
                 for (int i = -270; i <= 270; i++) {

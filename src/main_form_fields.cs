@@ -8,7 +8,7 @@ namespace datalogger
 {
     public struct s_all_type
     {
-        public string Text2;
+        public string summary;
         public ushort message_len;
         public ushort company_len;
     }
@@ -93,7 +93,7 @@ namespace datalogger
         public string[] config_fail_str = { "配置失败！", "Configuration failed!" };
         public string[] Notice_device_auto_config_format_flash_str = { "自动配置将清除设备中的记录数据，是否继续？", "Auto config clears the data recorded in the device. Continue?" };
         public string[] Notice_device_format_flash_select_str = { "不再询问", "Don't ask again" };
-        public string[] HW_single_can_usb_days = { " 天剩余", " Days Left" };
+        public string[] HW_single_can_use_days = { " 天剩余", " Days Left" };
         public string[] HW_single_str = { "(多次性使用)", "(Multi-use)" };
         public string[] HW_suggest_use_time_len_single_can_use_str = { "在有效期内,可以配置", "Within its validity period, can be configured" };
         public string[] HW_suggest_use_time_len_single_can_not_use_str = { "已过有效期,不可配置", "Validity period over, cannot be configured" };
@@ -151,7 +151,7 @@ namespace datalogger
             if (ok && usb_class.s_hid_config.zs_bytes > 0) ok = write_data_to_device(1, zhengShu_buf, usb_class.s_hid_config.zs_bytes, 0x1000, 0) == 1;
 
             sw = File.AppendText("record.csv");
-            sw.WriteLine(s_all.Text2 + HW_device_type + "," + label_hardware_status.Text + "," + textBox_barcode.Text + "," + temp_vol_tmp + (ok ? "OK" : "Fail"));
+            sw.WriteLine(s_all.summary + HW_device_type + "," + label_hardware_status.Text + "," + textBox_barcode.Text + "," + temp_vol_tmp + (ok ? "OK" : "Fail"));
             sw.Close();
             if (ok)
                 notice_device_set(Color.Lime, config_ok_str[worldwide_index]);

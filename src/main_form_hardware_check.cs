@@ -16,7 +16,7 @@ namespace datalogger
             //This function will be used to check the status of each flash, clock, etc...
             int return_type = 0;
 			byte do_type = 0;
-			byte HW_time_type = 0;
+			byte serial_head = 0;
 			byte[] return_data = new byte[65];
 
 			// Cleared first, so an early return leaves no stale battery and temperature text
@@ -46,7 +46,7 @@ namespace datalogger
 					{
 						// The first serial byte is kept as a type code. It is tested against 72 in
 						// the humidity check further down.
-						HW_time_type = (byte)*u;
+						serial_head = (byte)*u;
 						textBox_barcode.Text = "";
 						for (int index = 0; index < 9; index++)
 						{
@@ -122,8 +122,8 @@ namespace datalogger
 			
 			// The current choices are read before the lists are cleared, so they can be put back
 			// if they still fall in the new range. The text must be numeric, or Convert throws.
-			double vol = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
-			double vol1 = Convert.ToDouble(comboBox_start_mode_temp_h.Text);
+			double temp_value = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
+			double temp_value1 = Convert.ToDouble(comboBox_start_mode_temp_h.Text);
 			
 			comboBox_start_mode_temp_l.Items.Clear();
 			comboBox_start_mode_temp_h.Items.Clear();
@@ -135,13 +135,13 @@ namespace datalogger
 					comboBox_start_mode_temp_l.Items.Add(level.ToString());
 					comboBox_start_mode_temp_h.Items.Add(level.ToString());
 				}
-				if(vol >= HW_min_temp_level_C && vol <= HW_max_temp_level_C)
+				if(temp_value >= HW_min_temp_level_C && temp_value <= HW_max_temp_level_C)
 				{
-					comboBox_start_mode_temp_l.Text = vol.ToString();
+					comboBox_start_mode_temp_l.Text = temp_value.ToString();
 				}
-				if(vol1 >= HW_min_temp_level_C && vol1 <= HW_max_temp_level_C)
+				if(temp_value1 >= HW_min_temp_level_C && temp_value1 <= HW_max_temp_level_C)
 				{
-					comboBox_start_mode_temp_h.Text = vol1.ToString();
+					comboBox_start_mode_temp_h.Text = temp_value1.ToString();
 				}
 			}
 			else
@@ -151,20 +151,20 @@ namespace datalogger
 					comboBox_start_mode_temp_l.Items.Add(level.ToString());
 					comboBox_start_mode_temp_h.Items.Add(level.ToString());
 				}
-				if(vol >= HW_min_temp_level_F && vol <= HW_max_temp_level_F)
+				if(temp_value >= HW_min_temp_level_F && temp_value <= HW_max_temp_level_F)
 				{
-					comboBox_start_mode_temp_l.Text = vol.ToString();
+					comboBox_start_mode_temp_l.Text = temp_value.ToString();
 				}
-				if(vol1 >= HW_min_temp_level_F && vol1 <= HW_max_temp_level_F)
+				if(temp_value1 >= HW_min_temp_level_F && temp_value1 <= HW_max_temp_level_F)
 				{
-					comboBox_start_mode_temp_h.Text = vol1.ToString();
+					comboBox_start_mode_temp_h.Text = temp_value1.ToString();
 				}
 			}
 
 			// The alarm values are put back without a range check, unlike the start-mode values
 			// above.
-			vol = Convert.ToDouble(comboBox_alarm_temp1.Text);
-			vol1 = Convert.ToDouble(comboBox_alarm_high.Text);
+			temp_value = Convert.ToDouble(comboBox_alarm_temp1.Text);
+			temp_value1 = Convert.ToDouble(comboBox_alarm_high.Text);
 			comboBox_alarm_temp1.Items.Clear();
 			comboBox_alarm_high.Items.Clear();
 			
@@ -175,8 +175,8 @@ namespace datalogger
 					comboBox_alarm_temp1.Items.Add(level.ToString());
 					comboBox_alarm_high.Items.Add(level.ToString());
 				}
-				comboBox_alarm_temp1.Text = vol.ToString();
-				comboBox_alarm_high.Text = vol1.ToString();
+				comboBox_alarm_temp1.Text = temp_value.ToString();
+				comboBox_alarm_high.Text = temp_value1.ToString();
 			}
 			else
 			{
@@ -185,8 +185,8 @@ namespace datalogger
 					comboBox_alarm_temp1.Items.Add(level.ToString());
 					comboBox_alarm_high.Items.Add(level.ToString());
 				}
-				comboBox_alarm_temp1.Text = vol.ToString();
-				comboBox_alarm_high.Text = vol1.ToString();
+				comboBox_alarm_temp1.Text = temp_value.ToString();
+				comboBox_alarm_high.Text = temp_value1.ToString();
 			}
 			if(usb_class.s_hid_read.crystal == 1)
 			{
@@ -390,7 +390,7 @@ namespace datalogger
 			{
 				// Outside serial-number mode, humidity is judged only for temperature-humidity
 				// devices whose first serial byte is 72.
-				if(HW_time_type == 72 && HW_device_type == HW_Temp_Hum_Serial_Head)
+				if(serial_head == 72 && HW_device_type == HW_Temp_Hum_Serial_Head)
 				{
 					hum_error_status = false;
 					if(usb_class.s_hid_read.hum > HW_high_hum_config_line || usb_class.s_hid_read.hum < 0)
@@ -571,7 +571,7 @@ namespace datalogger
 			label_hardware_status.Text = label_hardware_status.Text + "E" + usb_class.s_hid_read.error.ToString();
 			label_hardware_status.Text = label_hardware_status.Text + "FD" + usb_class.s_hid_read.factory_year.ToString() + "#" 
 			                             + usb_class.s_hid_read.factory_month.ToString() + "#"
-			                             + usb_class.s_hid_read.factory_day.ToString() + "BM" + usb_class.s_hid_read.battery_mpdel.ToString();
+			                             + usb_class.s_hid_read.factory_day.ToString() + "BM" + usb_class.s_hid_read.battery_model.ToString();
 			label_hardware_status.Text = label_hardware_status.Text + "PF" + usb_class.s_hid_read.pdf_is_ok.ToString();
 
 			label_hardware_status.Text = label_hardware_status.Text + HW_device_type + HW_single_use.ToString();
@@ -629,11 +629,11 @@ namespace datalogger
 				if(worldwide_index == 1)
 				{
 					this.Text = version_str + " " + HW_device_type_en_str + "-( " + HW_can_used_time_len.ToString() 
-					            + HW_single_can_usb_days[worldwide_index] + " )"; //"X Days Left
+					            + HW_single_can_use_days[worldwide_index] + " )"; //"X Days Left
 				}
 				else
 				{
-					this.Text = version_str + " " + HW_device_type_str + "-( " + HW_can_used_time_len.ToString() + HW_single_can_usb_days[worldwide_index] + " )"; //"X Days Left
+					this.Text = version_str + " " + HW_device_type_str + "-( " + HW_can_used_time_len.ToString() + HW_single_can_use_days[worldwide_index] + " )"; //"X Days Left
 				}
 			}
 			else

@@ -199,7 +199,7 @@ namespace datalogger {
         }
         private void main_form_FormClosed(object sender, FormClosedEventArgs e) {
             // Releases the USB link when the window closes.
-            usb_class.Dispost();
+            usb_class.Dispose();
         }
     }
 }

@@ -38,7 +38,7 @@ namespace datalogger
 
             int local_i;
             bool ret = false;
-            UInt32 period_err_sec, period_err_sec1;
+            UInt32 interval_sec, cycle_sec;
             UInt32 get_points = 0, local_points = 0;
             double min_temp_level = 0, max_temp_level = 0;
 
@@ -113,18 +113,15 @@ namespace datalogger
                     else
                     {
                         comboBox_start_mode_temp_l.BackColor = Color.White;
-                        // The value from the _l field is held in max_temp_level and the value from
-                        // the _h field in min_temp_level. The variable names are the reverse of
-                        // how they are used; the ordering check below relies on this naming.
-                        max_temp_level = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
+                        min_temp_level = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
                         if (radioButton_c.Checked == true)
                         {
-                            if (max_temp_level < HW_min_temp_level_C)
+                            if (min_temp_level < HW_min_temp_level_C)
                             {
                                 comboBox_start_mode_temp_l.Text = HW_min_temp_level_C.ToString();
                                 comboBox_start_mode_temp_l.Select(comboBox_start_mode_temp_l.Text.Length, 0);
                             }
-                            else if (max_temp_level > HW_max_temp_level_C)
+                            else if (min_temp_level > HW_max_temp_level_C)
                             {
                                 // An overshoot is clamped to one below the upper hardware limit.
                                 // This leaves room above it for the _h value, which must not be
@@ -136,12 +133,12 @@ namespace datalogger
                         }
                         else
                         {
-                            if (max_temp_level < HW_min_temp_level_F)
+                            if (min_temp_level < HW_min_temp_level_F)
                             {
                                 comboBox_start_mode_temp_l.Text = HW_min_temp_level_F.ToString();
                                 comboBox_start_mode_temp_l.Select(comboBox_start_mode_temp_l.Text.Length, 0);
                             }
-                            else if (max_temp_level > HW_max_temp_level_F)
+                            else if (min_temp_level > HW_max_temp_level_F)
                             {
                                 comboBox_start_mode_temp_l.Text = (HW_max_temp_level_F - 1).ToString();
                                 comboBox_start_mode_temp_l.Select(comboBox_start_mode_temp_l.Text.Length, 0);
@@ -150,7 +147,7 @@ namespace datalogger
 
                         // The value is parsed again after clamping, so the comparison below uses
                         // the corrected figure and not the typed one.
-                        max_temp_level = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
+                        min_temp_level = Convert.ToDouble(comboBox_start_mode_temp_l.Text);
 
                         
 
@@ -163,10 +160,10 @@ namespace datalogger
                     }
                     else
                     {
-                        min_temp_level = Convert.ToDouble(comboBox_start_mode_temp_h.Text);
+                        max_temp_level = Convert.ToDouble(comboBox_start_mode_temp_h.Text);
                         if (radioButton_c.Checked == true)
                         {
-                            if (min_temp_level < HW_min_temp_level_C)
+                            if (max_temp_level < HW_min_temp_level_C)
                             {
                                 // A value under the lower limit is raised to limit + 1, which
                                 // keeps the _h field above the lowest _l value allowed. For
@@ -174,7 +171,7 @@ namespace datalogger
                                 comboBox_start_mode_temp_h.Text = (HW_min_temp_level_C + 1).ToString();   //用于防止报警温度设置范围超出整个可使用温度范围。
                                 comboBox_start_mode_temp_h.Select(comboBox_start_mode_temp_h.Text.Length, 0);
                             }
-                            else if (min_temp_level > HW_max_temp_level_C)
+                            else if (max_temp_level > HW_max_temp_level_C)
                             {
                                 comboBox_start_mode_temp_h.Text = HW_max_temp_level_C.ToString();
                                 comboBox_start_mode_temp_h.Select(comboBox_start_mode_temp_h.Text.Length, 0);
@@ -182,18 +179,18 @@ namespace datalogger
                         }
                         else
                         {
-                            if (min_temp_level < HW_min_temp_level_F)
+                            if (max_temp_level < HW_min_temp_level_F)
                             {
                                 comboBox_start_mode_temp_h.Text = (HW_min_temp_level_F + 1).ToString();//用于防止报警温度设置范围超出整个可使用温度范围。
                                 comboBox_start_mode_temp_h.Select(comboBox_start_mode_temp_h.Text.Length, 0);
                             }
-                            else if (min_temp_level > HW_max_temp_level_F)
+                            else if (max_temp_level > HW_max_temp_level_F)
                             {
                                 comboBox_start_mode_temp_h.Text = HW_max_temp_level_F.ToString();
                                 comboBox_start_mode_temp_h.Select(comboBox_start_mode_temp_h.Text.Length, 0);
                             }
                         }
-                        min_temp_level = Convert.ToDouble(comboBox_start_mode_temp_h.Text);
+                        max_temp_level = Convert.ToDouble(comboBox_start_mode_temp_h.Text);
 
                         
                     }
@@ -202,7 +199,7 @@ namespace datalogger
                     {
                         // In range mode, a _l value that is greater than the _h value is an error.
                         // Equal values pass this check.
-                        if (max_temp_level > min_temp_level)
+                        if (min_temp_level > max_temp_level)
                         {
                             comboBox_start_mode_temp_h.BackColor = Color.Red;
                             notice_set(Color.Red, waring_start_mode_temp_high_low__str[worldwide_index]);
@@ -361,49 +358,49 @@ namespace datalogger
 
                 // This default is used when the interval unit text matches none of the cases
                 // below; the number is then treated as seconds.
-                period_err_sec = Convert.ToUInt32(comboBox_interval.Text);
+                interval_sec = Convert.ToUInt32(comboBox_interval.Text);
       
                
                 switch (comboBox_interval_unit.Text)
                 {
                     case "Sec":
                     case "秒":
-                        period_err_sec = Convert.ToUInt32(comboBox_interval.Text);
+                        interval_sec = Convert.ToUInt32(comboBox_interval.Text);
                         break;
                     case "Min":
                     case "分":
-                        period_err_sec = Convert.ToUInt32(comboBox_interval.Text) * 60;
+                        interval_sec = Convert.ToUInt32(comboBox_interval.Text) * 60;
                         break;
                     case "Hour":
                     case "时":
-                        period_err_sec = Convert.ToUInt32(comboBox_interval.Text) * 3600;
+                        interval_sec = Convert.ToUInt32(comboBox_interval.Text) * 3600;
                         break;
                 }
 
                 // Converts the recording duration to seconds. For example, 2 days is 2*3600*24 =
                 // 172800. Text that matches no unit is taken as seconds.
-                period_err_sec1 = Convert.ToUInt32(comboBox_cycle.Text);
+                cycle_sec = Convert.ToUInt32(comboBox_cycle.Text);
                 switch (comboBox_cycle_unit.Text)
                 {
                     case "Min":
                     case "分":
-                        period_err_sec1 = Convert.ToUInt32(comboBox_cycle.Text) * 60;
+                        cycle_sec = Convert.ToUInt32(comboBox_cycle.Text) * 60;
                         break;
                     case "Hour":
                     case "时":
-                        period_err_sec1 = Convert.ToUInt32(comboBox_cycle.Text) * 3600;
+                        cycle_sec = Convert.ToUInt32(comboBox_cycle.Text) * 3600;
                         break;
                     case "Day":
                     case "天":
-                        period_err_sec1 = Convert.ToUInt32(comboBox_cycle.Text) * 3600 * 24;
+                        cycle_sec = Convert.ToUInt32(comboBox_cycle.Text) * 3600 * 24;
                         break;
                 }
 
                 // Zero values are checked first, because both of the branches below divide by
-                // period_err_sec.
-                if(period_err_sec==0 || period_err_sec1==0)
+                // interval_sec.
+                if(interval_sec==0 || cycle_sec==0)
                 {
-                    if (period_err_sec == 0)
+                    if (interval_sec == 0)
                     {
                         comboBox_interval.BackColor = Color.Red;
                         notice_set(Color.Red, waring_record_interval_zero_str[worldwide_index]);
@@ -411,7 +408,7 @@ namespace datalogger
                         label_points.ForeColor = Color.Red;
                         label_points.Text = "--";
                     }
-                    if (period_err_sec1 == 0)
+                    if (cycle_sec == 0)
                     {
                         comboBox_cycle.BackColor = Color.Red;
                         notice_set(Color.Red, waring_record_cycle_zero_str[worldwide_index]);
@@ -419,22 +416,22 @@ namespace datalogger
                         label_points.ForeColor = Color.Red;
                         label_points.Text = "--";
                     }
-                }else if (period_err_sec1 < period_err_sec)
+                }else if (cycle_sec < interval_sec)
                 {
                     comboBox_interval.BackColor = Color.Red;
                     comboBox_cycle.BackColor = Color.Red;
-                    get_points = (uint)(period_err_sec1 / (period_err_sec));
+                    get_points = (uint)(cycle_sec / (interval_sec));
                     label_points.ForeColor = Color.Red;
                     label_points.Text = get_points.ToString();
                     ret = true;
                     notice_set(Color.Red, waring_interval_more_then_cycle_str[worldwide_index]);
 
-                }else if (period_err_sec1 / period_err_sec > local_points)
+                }else if (cycle_sec / interval_sec > local_points)
                 {
                     comboBox_interval.BackColor = Color.Red;
                     comboBox_cycle.BackColor = Color.Red;
                     ret = true;
-                    get_points = (uint)(period_err_sec1 / (period_err_sec));
+                    get_points = (uint)(cycle_sec / (interval_sec));
                     label_points.Text = get_points.ToString();
                     label_points.ForeColor = Color.Red;
                     // With no device open, the warning has no point count in it. With a device,
@@ -454,7 +451,7 @@ namespace datalogger
                 {
                     comboBox_interval.BackColor = Color.White;
                     comboBox_cycle.BackColor = Color.White;
-                    get_points = (uint)(period_err_sec1 / (period_err_sec));
+                    get_points = (uint)(cycle_sec / (interval_sec));
                     label_points.ForeColor = Color.Black;
                     label_points.Text = get_points.ToString();
                 }
@@ -927,11 +924,11 @@ namespace datalogger
                         // a factory date, it also shows the remaining usable days.
                         if (worldwide_index == 1)
                         {
-                            this.Text = version_str + " " + HW_device_type_en_str + "-( " + HW_can_used_time_len.ToString() + HW_single_can_usb_days[worldwide_index] + " )"; ;
+                            this.Text = version_str + " " + HW_device_type_en_str + "-( " + HW_can_used_time_len.ToString() + HW_single_can_use_days[worldwide_index] + " )"; ;
                         }
                         else
                         {
-                            this.Text = version_str + " " + HW_device_type_str + "-( " + HW_can_used_time_len.ToString() + HW_single_can_usb_days[worldwide_index] + " )"; ;
+                            this.Text = version_str + " " + HW_device_type_str + "-( " + HW_can_used_time_len.ToString() + HW_single_can_use_days[worldwide_index] + " )"; ;
 
                         }
                     }

@@ -100,7 +100,7 @@ namespace datalogger
             [FieldOffset(42)] public byte factory_year;
             [FieldOffset(43)] public byte factory_month;
             [FieldOffset(44)] public byte factory_day;
-            [FieldOffset(45)] public byte battery_mpdel;
+            [FieldOffset(45)] public byte battery_model;
             [FieldOffset(46)] public byte pdf_is_ok;
         }
 
@@ -142,7 +142,7 @@ namespace datalogger
             new Thread(() => reader(fd)) { IsBackground = true }.Start();
         }
 
-        public static void Dispost()
+        public static void Dispose()
         {
             int fd = HidHandle;
             HidHandle = 0;
@@ -172,7 +172,7 @@ namespace datalogger
                 }
                 if (n < 0 || (n == 0 && p.revents != 0))
                 {
-                    if (HidHandle == fd) Dispost();
+                    if (HidHandle == fd) Dispose();
                     return;
                 }
                 Array.Copy(chunk, 0, report, have, n);
