@@ -96,7 +96,7 @@ namespace datalogger
                 // only its low 8 bits are kept.
                 fixed (byte* p = usb_class.s_hid_config.device_id)
                     for (i = 0; i < 9; i++)
-                        p[i] = (byte)textBox_barcode.Text.Substring(i, 1).ToArray()[0];
+                        p[i] = (byte)textBox_barcode.Text[i];
                                 
                 s_all.summary = s_all.summary + textBox_barcode.Text + ",";
 
@@ -202,12 +202,12 @@ namespace datalogger
                     if (comboBox_time_zone.Text == "UTC")
                     {
                         p[0] = 0;
-                        p[1] = Convert.ToByte(0);
+                        p[1] = 0;
                     }
                     else {
                         for (i = 3; i < comboBox_time_zone.Text.Length; i++)
                         {
-                            p[i - 3] = (byte)comboBox_time_zone.Text.Substring(i, 1).ToArray()[0];
+                            p[i - 3] = (byte)comboBox_time_zone.Text[i];
                         }
                         p[i-3] = 0;
                     }
@@ -438,7 +438,7 @@ namespace datalogger
                     if (i < 0)
                     {
                         usb_class.s_hid_config.alarm1.alarm_temp = (ushort)( -i );
-                        usb_class.s_hid_config.alarm1.alarm_temp |= (ushort)0x8000;
+                        usb_class.s_hid_config.alarm1.alarm_temp |= 0x8000;
                     }
                     else
                     {
@@ -505,7 +505,7 @@ namespace datalogger
                     if (i < 0)
                     {
                         usb_class.s_hid_config.alarm2.alarm_temp = (ushort)( -i );
-                        usb_class.s_hid_config.alarm2.alarm_temp |= (ushort)0x8000;
+                        usb_class.s_hid_config.alarm2.alarm_temp |= 0x8000;
                     }
                     else
                     {
@@ -571,7 +571,7 @@ namespace datalogger
                     if (i < 0)
                     {
                         usb_class.s_hid_config.alarm3.alarm_temp = (ushort)( -i );
-                        usb_class.s_hid_config.alarm3.alarm_temp |= (ushort)0x8000;
+                        usb_class.s_hid_config.alarm3.alarm_temp |= 0x8000;
                     }
                     else
                     {
@@ -637,7 +637,7 @@ namespace datalogger
                     if (i < 0)
                     {
                         usb_class.s_hid_config.alarm4.alarm_temp = (ushort)( -i );
-                        usb_class.s_hid_config.alarm4.alarm_temp |= (ushort)0x8000;
+                        usb_class.s_hid_config.alarm4.alarm_temp |= 0x8000;
                     }
                     else
                     {
@@ -659,7 +659,7 @@ namespace datalogger
                     usb_class.s_hid_config.password_len = (byte)s;
                     fixed (byte* p = usb_class.s_hid_config.a_password)
                         for (i = 0; i < s; i++)
-                            p[i] = (byte)textBox_password.Text.Substring(i, 1).ToArray()[0];
+                            p[i] = (byte)textBox_password.Text[i];
                             
                     
                     s_all.summary = s_all.summary + textBox_password.Text;
@@ -731,7 +731,7 @@ namespace datalogger
 
                 // Russian reports are encoded in windows-1251 and the others in the system ANSI
                 // code page. The stored lengths count bytes, not characters.
-                byte[] Message_buf_temp = new byte[255];
+                byte[] Message_buf_temp;
                 if (comboBox_reportLan.Text == "Russian" || comboBox_reportLan.Text == "俄文")
                 {
                     Encoding code = Encoding.GetEncoding("windows-1251");
@@ -752,7 +752,7 @@ namespace datalogger
                     Message_buf[cursor++] = Message_buf_temp[i];
                 }
                 
-                usb_class.s_hid_config.msg_len = (ushort)s_all.message_len;
+                usb_class.s_hid_config.msg_len = s_all.message_len;
 
                 string message = textBox_message.Text;
                 // Line breaks become spaces so the summary stays on one line.

@@ -92,7 +92,6 @@ namespace datalogger {
 			Rectangle pagesize = new Rectangle(0, 0, 596.0f, 842.0f);
 			iTextSharp.text.Document doc = new iTextSharp.text.Document(pagesize);
 
-			BaseFont bfmy = BaseFont.CreateFont("Times-Roman", BaseFont.CP1252, BaseFont.EMBEDDED);
 			string path = System.IO.Directory.GetCurrentDirectory() + "\\inspector_sign.png";
 			string path1 = System.IO.Directory.GetCurrentDirectory() + "\\zhang.png";
 			BaseFont bfbz_type = BaseFont.CreateFont("Times-Roman", BaseFont.CP1252, BaseFont.EMBEDDED);
@@ -100,7 +99,7 @@ namespace datalogger {
 			// The PDF is built only in memory. Nothing is written to disk.
 			MemoryStream filestream = new MemoryStream();
 			PdfWriter pdfWriter = PdfWriter.GetInstance(doc, filestream);//内存流
-			pdfWriter.SetEncryption(true, null, "<pdf-owner-password>", 2068);////////加密PDF文档
+			pdfWriter.SetEncryption(true, null, "<pdf-owner-password>", PdfWriter.ALLOW_PRINTING | PdfWriter.ALLOW_COPY);////////加密PDF文档
 
 			doc.Open();
 
@@ -467,8 +466,8 @@ namespace datalogger {
 							// the 15000 ms used for its full packets.
 							b_res = usb_class.usb_read_data(rx_buf, 65, ref send_cmd_num, 3000);
 						} else {
-							// 50 * 0.01 * 1000 = 500 ms wait for the tail reply.
-							b_res = usb_class.usb_read_data(rx_buf, 65, ref send_cmd_num, (int)(50 * 0.01 * 1000));
+							// 500 ms wait for the tail reply.
+							b_res = usb_class.usb_read_data(rx_buf, 65, ref send_cmd_num, 500);
 						}
 
 						if (b_res == true) {

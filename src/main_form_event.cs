@@ -45,17 +45,15 @@ namespace datalogger {
                     comboBox_alarm_temp4.Items.Add(i.ToString());
                 }
 
-                comboBox_alarm_temp1.Text = alarm_temp1.ToString();
-                comboBox_alarm_temp2.Text = alarm_temp2.ToString();
-                comboBox_alarm_temp3.Text = alarm_temp3.ToString();
-                comboBox_alarm_temp4.Text = alarm_temp4.ToString();
+                comboBox_alarm_temp1.Text = alarm_temp1;
+                comboBox_alarm_temp2.Text = alarm_temp2;
+                comboBox_alarm_temp3.Text = alarm_temp3;
+                comboBox_alarm_temp4.Text = alarm_temp4;
 
                 // Calibration resets to 0.0 on every unit switch. The old offset is not converted.
                 comboBox_temp_adjust.Items.Clear();
                 for (int i = -150; i <= 150; i++) {
-                    float temp_res;
-                    temp_res = i;
-                    comboBox_temp_adjust.Items.Add((temp_res / 10).ToString("0.0"));
+                    comboBox_temp_adjust.Items.Add((i / 10f).ToString("0.0"));
                 }
                 comboBox_temp_adjust.Text = "0.0";
                 label_temp_adjust_type.Text = "℃";
@@ -68,17 +66,15 @@ namespace datalogger {
                     comboBox_alarm_temp4.Items.Add(i.ToString());
                 }
 
-                comboBox_alarm_temp1.Text = alarm_temp1.ToString();
-                comboBox_alarm_temp2.Text = alarm_temp2.ToString();
-                comboBox_alarm_temp3.Text = alarm_temp3.ToString();
-                comboBox_alarm_temp4.Text = alarm_temp4.ToString();
+                comboBox_alarm_temp1.Text = alarm_temp1;
+                comboBox_alarm_temp2.Text = alarm_temp2;
+                comboBox_alarm_temp3.Text = alarm_temp3;
+                comboBox_alarm_temp4.Text = alarm_temp4;
 
                 comboBox_temp_adjust.Items.Clear();
                 // Fahrenheit offsets go to ±27.0, which is ±15.0 °C times 9/5.
                 for (int i = -270; i <= 270; i++) {
-                    float temp_res;
-                    temp_res = i;
-                    comboBox_temp_adjust.Items.Add((temp_res / 10).ToString("0.0"));
+                    comboBox_temp_adjust.Items.Add((i / 10f).ToString("0.0"));
                 }
                 comboBox_temp_adjust.Text = "0.0";
                 label_temp_adjust_type.Text = "℉";
@@ -134,17 +130,15 @@ namespace datalogger {
                     comboBox_alarm_high.Items.Add(i.ToString());
                 }
 
-                comboBox_alarm_temp1.Text = alarm_temp1.ToString();
-                comboBox_alarm_temp2.Text = alarm_temp2.ToString();
-                comboBox_alarm_temp3.Text = alarm_temp3.ToString();
-                comboBox_alarm_temp4.Text = alarm_temp4.ToString();
-                comboBox_alarm_high.Text = alarm_high.ToString();
+                comboBox_alarm_temp1.Text = alarm_temp1;
+                comboBox_alarm_temp2.Text = alarm_temp2;
+                comboBox_alarm_temp3.Text = alarm_temp3;
+                comboBox_alarm_temp4.Text = alarm_temp4;
+                comboBox_alarm_high.Text = alarm_high;
                 //校准按钮。
                 comboBox_temp_adjust.Items.Clear();
                 for (int i = -150; i <= 150; i++) {
-                    float temp_res;
-                    temp_res = i;
-                    comboBox_temp_adjust.Items.Add((temp_res / 10).ToString("0.0"));
+                    comboBox_temp_adjust.Items.Add((i / 10f).ToString("0.0"));
                 }
                 comboBox_temp_adjust.Text = "0.0";
                 label_temp_adjust_type.Text = "℃";
@@ -158,17 +152,15 @@ namespace datalogger {
                     comboBox_alarm_high.Items.Add(i.ToString());
                 }
 
-                comboBox_alarm_temp1.Text = alarm_temp1.ToString();
-                comboBox_alarm_temp2.Text = alarm_temp2.ToString();
-                comboBox_alarm_temp3.Text = alarm_temp3.ToString();
-                comboBox_alarm_temp4.Text = alarm_temp4.ToString();
-                comboBox_alarm_high.Text = alarm_high.ToString();
+                comboBox_alarm_temp1.Text = alarm_temp1;
+                comboBox_alarm_temp2.Text = alarm_temp2;
+                comboBox_alarm_temp3.Text = alarm_temp3;
+                comboBox_alarm_temp4.Text = alarm_temp4;
+                comboBox_alarm_high.Text = alarm_high;
                 //校准按钮。
                 comboBox_temp_adjust.Items.Clear();
                 for (int i = -270; i <= 270; i++) {
-                    float temp_res;
-                    temp_res = i;
-                    comboBox_temp_adjust.Items.Add((temp_res / 10).ToString("0.0"));
+                    comboBox_temp_adjust.Items.Add((i / 10f).ToString("0.0"));
                 }
                 comboBox_temp_adjust.Text = "0.0";
                 label_temp_adjust_type.Text = "℉";

@@ -192,7 +192,7 @@ namespace datalogger
         // Characters left of the 100 that the trip message may hold.
         private void textBox_message_TextChanged(object sender, EventArgs e)
         {
-            label_message_len.Text = (100 - textBox_message.Text.Length).ToString();
+            label_message_len.Text = (textBox_message.MaxLength - textBox_message.Text.Length).ToString();
             label_trip_max_char_nums.Text = label_trip_max_char_nums.Text.TrimEnd("0123456789".ToCharArray()) + label_message_len.Text;
         }
 

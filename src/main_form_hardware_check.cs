@@ -46,7 +46,7 @@ namespace datalogger
 					{
 						// The first serial byte is kept as a type code. It is tested against 72 in
 						// the humidity check further down.
-						serial_head = (byte)*u;
+						serial_head = *u;
 						textBox_barcode.Text = "";
 						for (int index = 0; index < 9; index++)
 						{
@@ -279,12 +279,11 @@ namespace datalogger
 				}
 			}
 			Int32 device_current_temp;
-			// Bit 15 of the raw reading is a sign flag, which this test picks out with the
-			// DBT_DEVICEARRIVAL constant as its mask, and the low 15 bits hold the size in tenths
+			// Bit 15 of the raw reading is a sign flag, and the low 15 bits hold the size in tenths
 			// of a degree. For example, 0x80FA gives -(0x00FA) = -250, which shows as -25.0 ℃.
-			if((usb_class.s_hid_read.temp & DBT_DEVICEARRIVAL) != 0)
+			if((usb_class.s_hid_read.temp & 0x8000) != 0)
 			{
-				device_current_temp = -(usb_class.s_hid_read.temp & (0x7FFF));
+				device_current_temp = -(usb_class.s_hid_read.temp & 0x7FFF);
 			}
 			else
 			{
@@ -300,7 +299,7 @@ namespace datalogger
 			if(HW_device_hum_enable == true)
 			{
 				label_hum_now.Visible = true;
-				label_hum_now.Text = ((float)usb_class.s_hid_read.hum / 10d).ToString("00.0") + "%";
+				label_hum_now.Text = (usb_class.s_hid_read.hum / 10d).ToString("00.0") + "%";
 			}
 			else
 			{
@@ -413,7 +412,7 @@ namespace datalogger
 			{
 				if(HW_device_hum_enable == true)
 				{
-					label_device_hum.Text = ((float) usb_class.s_hid_read.hum / 10d).ToString("00.0") + " %";
+					label_device_hum.Text = (usb_class.s_hid_read.hum / 10d).ToString("00.0") + " %";
 					c3 = (int)(Convert.ToDouble(textBox_device_hum_low.Text) * 10);
 					c4 = (int)(Convert.ToDouble(textBox_device_hum_high.Text) * 10);
 					if(usb_class.s_hid_read.hum > c3 && usb_class.s_hid_read.hum < c4)
@@ -454,13 +453,13 @@ namespace datalogger
 			// Voltage is in hundredths of a volt, so 330 means 3.30 V.
 			battery_vol = usb_class.s_hid_read.vol;
 			
-			temp_vol_tmp = (Convert.ToDouble(usb_class.s_hid_read.vol) / 100d).ToString()
+			temp_vol_tmp = (usb_class.s_hid_read.vol / 100d).ToString()
 							+ "," + (device_current_temp / 10d).ToString() + "," + textBox_device_temp_low.Text
 							+ "," + textBox_device_temp_high.Text + ",";
 
 			if(checkBox_serial_number.Checked == true)
 			{
-				label_device_voltage.Text = ((float)battery_vol / 100d).ToString("0.00") + " V";
+				label_device_voltage.Text = (battery_vol / 100d).ToString("0.00") + " V";
 				c5 = (int)(Convert.ToDouble(textBox_device_voltage_low.Text) * 100);
 				c6 = (int)(Convert.ToDouble(textBox_device_voltage_high.Text) * 100);
 				if(battery_vol > c5 && battery_vol < c6)
@@ -559,11 +558,9 @@ namespace datalogger
 				HW_version = 2;
 			}
 
-			Int32 device_mcu_software_version;
-			device_mcu_software_version = usb_class.s_hid_read.mcu_soft_version;
 			// A version mismatch stops the check before the title, the expiry state and the
 			// overall status are updated.
-			if(checkBox_serial_number.Checked == true && device_mcu_software_version != Convert.ToByte(textBox_mcu_software.Text))
+			if(checkBox_serial_number.Checked == true && usb_class.s_hid_read.mcu_soft_version != Convert.ToByte(textBox_mcu_software.Text))
 			{
 				MessageBox.Show("软件版本错误,请联系软件提供者.");
 				return 0;
@@ -736,8 +733,7 @@ namespace datalogger
 				// Plug events are handled unless both serial-number mode and scan-gun mode are on.
 				if(checkBox_serial_number.Checked == false || checkBox_scan_code_gun.Checked == false)
 				{
-					IntPtr intPtr = m.WParam;
-					if(intPtr.ToInt32() == DBT_DEVICEARRIVAL)
+					if(m.WParam.ToInt32() == DBT_DEVICEARRIVAL)
 					{
                         //Detect the Insert Event
 						usb_class.usb_connect();

@@ -172,17 +172,13 @@ namespace datalogger {
             lan_cn_en_ru_fuc();
             //校准数据初始化。
             for (int i = -150; i <= 150; i++) {
-                float temp_res;
-                temp_res = i;
-                comboBox_temp_adjust.Items.Add((temp_res / 10).ToString("0.0"));
+                comboBox_temp_adjust.Items.Add((i / 10f).ToString("0.0"));
             }
             comboBox_temp_adjust.Text = "0.0";
 
             // Humidity adjust runs from -25.0 to 25.0 in steps of 0.1.
             for (int i = -250; i <= 250; i++) {
-                float temp_res;
-                temp_res = i;
-                comboBox_hum_adjust.Items.Add((temp_res / 10).ToString("0.0"));
+                comboBox_hum_adjust.Items.Add((i / 10f).ToString("0.0"));
             }
             comboBox_hum_adjust.Text = "0.0";
 

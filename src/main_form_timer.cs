@@ -39,10 +39,8 @@ namespace datalogger
             int local_i;
             bool ret = false;
             UInt32 interval_sec, cycle_sec;
-            UInt32 get_points = 0, local_points = 0;
+            UInt32 get_points = 0;
             double min_temp_level = 0, max_temp_level = 0;
-
-            local_points = HW_max_points;
 
 
             try
@@ -420,18 +418,18 @@ namespace datalogger
                 {
                     comboBox_interval.BackColor = Color.Red;
                     comboBox_cycle.BackColor = Color.Red;
-                    get_points = (uint)(cycle_sec / (interval_sec));
+                    get_points = cycle_sec / interval_sec;
                     label_points.ForeColor = Color.Red;
                     label_points.Text = get_points.ToString();
                     ret = true;
                     notice_set(Color.Red, waring_interval_more_then_cycle_str[worldwide_index]);
 
-                }else if (cycle_sec / interval_sec > local_points)
+                }else if (cycle_sec / interval_sec > HW_max_points)
                 {
                     comboBox_interval.BackColor = Color.Red;
                     comboBox_cycle.BackColor = Color.Red;
                     ret = true;
-                    get_points = (uint)(cycle_sec / (interval_sec));
+                    get_points = cycle_sec / interval_sec;
                     label_points.Text = get_points.ToString();
                     label_points.ForeColor = Color.Red;
                     // With no device open, the warning has no point count in it. With a device,
@@ -443,7 +441,7 @@ namespace datalogger
                     }
                     else
                     {
-                        notice_set(Color.Red, waring_more_then_max_points_str1[worldwide_index] + local_points.ToString() + waring_more_then_max_points_str2[worldwide_index]);//最高采点超出范围！！
+                        notice_set(Color.Red, waring_more_then_max_points_str1[worldwide_index] + HW_max_points.ToString() + waring_more_then_max_points_str2[worldwide_index]);//最高采点超出范围！！
                     }
 
                 }
@@ -451,7 +449,7 @@ namespace datalogger
                 {
                     comboBox_interval.BackColor = Color.White;
                     comboBox_cycle.BackColor = Color.White;
-                    get_points = (uint)(cycle_sec / (interval_sec));
+                    get_points = cycle_sec / interval_sec;
                     label_points.ForeColor = Color.Black;
                     label_points.Text = get_points.ToString();
                 }
