@@ -128,6 +128,7 @@ namespace datalogger
             this.button_hardware_check_status = new System.Windows.Forms.Button();
             this.label_caption7 = new System.Windows.Forms.Label();
             this.button_device_status = new System.Windows.Forms.Button();
+            this.panel_temp_hum = new System.Windows.Forms.Panel();
             this.radioButton_temp = new System.Windows.Forms.RadioButton();
             this.label_temp_now = new System.Windows.Forms.Label();
             this.radioButton_hum = new System.Windows.Forms.RadioButton();
@@ -907,28 +908,33 @@ namespace datalogger
             this.button_device_status.Enabled = false;
             (this).Controls.Add(this.button_device_status);
             // radioButton_temp
-            this.radioButton_temp.Location = new System.Drawing.Point(680, 170);
+            this.radioButton_temp.Location = new System.Drawing.Point(0, 0);
             this.radioButton_temp.Name = "radioButton_temp";
             this.radioButton_temp.Size = new System.Drawing.Size(70, 23);
             this.radioButton_temp.Text = "Temp.";
             this.radioButton_temp.Checked = true;
-            (this).Controls.Add(this.radioButton_temp);
+            (this.panel_temp_hum).Controls.Add(this.radioButton_temp);
             // label_temp_now
             this.label_temp_now.Location = new System.Drawing.Point(755, 173);
             this.label_temp_now.Name = "label_temp_now";
             this.label_temp_now.Size = new System.Drawing.Size(70, 20);
             (this).Controls.Add(this.label_temp_now);
             // radioButton_hum
-            this.radioButton_hum.Location = new System.Drawing.Point(825, 170);
+            this.radioButton_hum.Location = new System.Drawing.Point(145, 0);
             this.radioButton_hum.Name = "radioButton_hum";
             this.radioButton_hum.Size = new System.Drawing.Size(55, 23);
             this.radioButton_hum.Text = "Hum.";
-            (this).Controls.Add(this.radioButton_hum);
+            (this.panel_temp_hum).Controls.Add(this.radioButton_hum);
             // label_hum_now
             this.label_hum_now.Location = new System.Drawing.Point(885, 173);
             this.label_hum_now.Name = "label_hum_now";
             this.label_hum_now.Size = new System.Drawing.Size(70, 20);
             (this).Controls.Add(this.label_hum_now);
+            // panel_temp_hum, after label_temp_now so that the label stays on top
+            this.panel_temp_hum.Location = new System.Drawing.Point(680, 170);
+            this.panel_temp_hum.Name = "panel_temp_hum";
+            this.panel_temp_hum.Size = new System.Drawing.Size(200, 23);
+            (this).Controls.Add(this.panel_temp_hum);
             // button_read
             this.button_read.Location = new System.Drawing.Point(680, 197);
             this.button_read.Name = "button_read";
@@ -1567,6 +1573,7 @@ namespace datalogger
         private System.Windows.Forms.Button button_hardware_check_status;
         private System.Windows.Forms.Label label_caption7;
         private System.Windows.Forms.Button button_device_status;
+        private System.Windows.Forms.Panel panel_temp_hum;
         private System.Windows.Forms.RadioButton radioButton_temp;
         private System.Windows.Forms.Label label_temp_now;
         private System.Windows.Forms.RadioButton radioButton_hum;

@@ -27,6 +27,10 @@ public class form_tests
             Assert.Equal(40.0, double.Parse(p.text("comboBox_alarm_high")));
             Assert.Equal("70", p.run(() => p.find<ComboBox>("comboBox_alarm_temp1").Items.Cast<string>().Last()));
             Assert.Equal("15.0", p.run(() => p.find<ComboBox>("comboBox_temp_adjust").Items.Cast<string>().Last()));
+
+            p.run(() => p.find<RadioButton>("radioButton_hum").PerformClick());
+            Assert.True(p.run(() => p.find<RadioButton>("radioButton_c").Checked));
+            Assert.True(p.run(() => p.find<RadioButton>("radioButton_hum").Checked));
         }
     }
 
